@@ -1,6 +1,4 @@
 using Formato.General;
-using Formato.Modelo.Entidades.Procesos.VALIDAFORMATOS;
-using Formato.Reportes;
 using System;
 using System.ComponentModel;
 using System.Drawing;

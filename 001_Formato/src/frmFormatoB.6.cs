@@ -5,7 +5,7 @@ using Formato.Modelo.Clases;
 
 namespace Formato
 {
-    public partial class frmFormatoB2 : Form
+    public partial class frmFormatoB : Form
     {
         private void CargaDatosFormato(string[] par)
         {
@@ -269,6 +269,12 @@ namespace Formato
                     {
                         cboEstadoCivilPersonaFisica.SelectedIndex = cboEstadoCivilPersonaFisica.FindString(new EstadoCivil().ObtenerEstadoCivil(int.Parse(objSol.EstadoCivil)).Descripcion);
                     }
+
+                    txtPmaRiesgoGan.Text = objSol.PrimaRiesgo.ToString();
+                    txtGtosAdqGan.Text = objSol.GastosAdquisicion.ToString();
+                    txtGtosOperGan.Text = objSol.GastosOperacionAdmon.ToString();
+                    txtGtosExpGan.Text = objSol.GastosExpedicionPoliza.ToString();
+                    txtUtilidadGan.Text = objSol.Utilidad.ToString();
                 }
             }
             catch (Exception ex)
@@ -513,6 +519,22 @@ namespace Formato
             }            
         }
 
+        private void CalculaTotalTarifaGanadero()
+        {
+            try
+            {
+                double dPmaRiesgo = double.Parse(txtPmaRiesgoGan.Text == "" ? "0" : txtPmaRiesgoGan.Text);
+                double dGtosAdquisicion = double.Parse(txtGtosAdqGan.Text == "" ? "0" : txtGtosAdqGan.Text);
+                double dGtosOper = double.Parse(txtGtosOperGan.Text == "" ? "0" : txtGtosOperGan.Text);
+                double dGtosExpPoliza = double.Parse(txtGtosExpGan.Text == "" ? "0" : txtGtosExpGan.Text);
+                double dUtilidad = double.Parse(txtUtilidadGan.Text == "" ? "0" : txtUtilidadGan.Text);
+                double dTotTarifa = dPmaRiesgo + dGtosAdquisicion + dGtosOper + dGtosExpPoliza + dUtilidad;
+                txtTotTarifaGan.Text = dTotTarifa.ToString("###.##");
+            }catch(Exception){
+                txtTotTarifaGan.Text = "";
+            }
+        }
+
         private void CalcularTotalPrimasAgricola()
         {
             try
@@ -566,56 +588,6 @@ namespace Formato
         }
 
         private void lblDescripciónTipo_Click(object sender, EventArgs e)
-        {
-
-        }
-
-        private void gbxAgricola_Enter(object sender, EventArgs e)
-        {
-
-        }
-
-        private void label48_Click(object sender, EventArgs e)
-        {
-
-        }
-
-        private void gbxGanadero_Enter(object sender, EventArgs e)
-        {
-
-        }
-
-        private void pnlPrincipal_Paint(object sender, PaintEventArgs e)
-        {
-
-        }
-
-        private void label9_Click(object sender, EventArgs e)
-        {
-
-        }
-
-        private void groupBox12_Enter(object sender, EventArgs e)
-        {
-
-        }
-
-        private void Chk32D_CheckedChanged(object sender, EventArgs e)
-        {
-
-        }
-
-        private void ChkRFC_CheckedChanged(object sender, EventArgs e)
-        {
-
-        }
-
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
-        {
-
-        }
-
-        private void chkIndigena_CheckedChanged(object sender, EventArgs e)
         {
 
         }

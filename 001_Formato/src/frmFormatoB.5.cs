@@ -9,7 +9,7 @@ namespace Formato
     using System.Runtime;
     using System.Windows.Forms;
 
-    public partial class frmFormatoB2 : Form
+    public partial class frmFormatoB : Form
     {
         private void CargarComboBoxs()
         {
