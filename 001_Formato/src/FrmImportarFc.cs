@@ -342,7 +342,7 @@ namespace Formato
                 int columna = 0;
                 int anio = 0;
 
-                if (campos.Length < 16)
+                if (campos.Length < 17)
                 {
                     gNumeroErrores++;
                     AgregarRenglonGridErrores("Falta información en el registro", numeroLinea, "", 0, "", "");
@@ -682,7 +682,7 @@ namespace Formato
             try
             {
                 
-                    if (campos.Length < 15)
+                    if (campos.Length < 16)
                     {
                         gNumeroErrores++;
                         AgregarRenglonGridErrores("Falta información en el registro", numeroLinea, "", 0, "", "");
