@@ -28,7 +28,6 @@ namespace Formato
 
         private void frmImportar_Load(object sender, EventArgs e)
         {
-            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             grdErrores.MultiSelect = false;
             grdErrores.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grdErrores.EditMode = DataGridViewEditMode.EditProgrammatically;
@@ -37,6 +36,7 @@ namespace Formato
             {
                 grdErrores.Columns.Add(columna, columna);
             }
+            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }
 
         private void btnExaminarArchivo_Click(object sender, EventArgs e)

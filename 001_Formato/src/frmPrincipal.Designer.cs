@@ -99,6 +99,7 @@ namespace Formato
             this.grdPrincipal.Size = new System.Drawing.Size(1836, 410);
             this.grdPrincipal.TabIndex = 0;
             this.grdPrincipal.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPrincipal_CellContentClick);
+            this.grdPrincipal.DoubleClick += new System.EventHandler(this.grdPrincipal_DoubleClick);
             // 
             // menuStrip1
             // 

@@ -876,6 +876,7 @@ namespace Formato
                         registro[60] = mrow.IdPredio ?? "";
                         registro[61] = mrow.Discapacidad ?? "";
                         registro[62] = mrow.Indigena ?? "";
+                        registro[63] = "";
                         if (mrow.EstadoCivil != "")
                         {
                             registro[63] = new EstadoCivil().ObtenerEstadoCivil(int.Parse(mrow.EstadoCivil)).Descripcion;
@@ -998,6 +999,7 @@ namespace Formato
                         registro[62] = mrow.anioContrata.ToString();
                         registro[63] = mrow.Discapacidad ?? "";
                         registro[64] = mrow.Indigena ?? "";
+                        registro[65] = "";
                         if (mrow.EstadoCivil != "")
                         {
                             registro[65] = new EstadoCivil().ObtenerEstadoCivil(int.Parse(mrow.EstadoCivil)).Descripcion;
