@@ -26,7 +26,6 @@ namespace Formato
         {
             #region organizacion de cintillo
 
-            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             grdErrores.MultiSelect = false;
             grdErrores.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grdErrores.EditMode = DataGridViewEditMode.EditProgrammatically;
@@ -43,6 +42,8 @@ namespace Formato
             grdErrores.Columns.Add("Año", "Año");
             grdErrores.Columns.Add("Poliza", "Poliza");
             grdErrores.Columns.Add("Inciso", "Inciso");
+            // Mono: autosize only once the columns are in, or adding one fails
+            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
             #endregion
         }

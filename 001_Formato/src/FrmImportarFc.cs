@@ -21,7 +21,6 @@ namespace Formato
 
         private void frmImportarFc_Load(object sender, EventArgs e)
         {
-            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             grdErrores.MultiSelect = false;
             grdErrores.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grdErrores.EditMode = DataGridViewEditMode.EditProgrammatically;
@@ -33,6 +32,8 @@ namespace Formato
             grdErrores.Columns.Add("Anio", "Año");
             grdErrores.Columns.Add("Poliza", "Poliza");
             grdErrores.Columns.Add("Inciso", "Inciso");
+            // Mono: autosize only once the columns are in, or adding one fails
+            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }
 
         private void btnExaminarArchivo_Click(object sender, EventArgs e)

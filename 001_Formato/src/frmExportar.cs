@@ -26,7 +26,6 @@ namespace Formato
         private void frmExportar_Load(object sender, EventArgs e)
         {
 
-            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             grdErrores.MultiSelect = false;
             grdErrores.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grdErrores.EditMode = DataGridViewEditMode.EditProgrammatically;
@@ -38,6 +37,8 @@ namespace Formato
             grdErrores.Columns.Add("Poliza", "Poliza");
             grdErrores.Columns.Add("Inciso", "Inciso");
             grdErrores.Columns.Add("Endoso", "Endoso");
+            // Mono: autosize only once the columns are in, or adding one fails
+            grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
         }
 
