@@ -8,7 +8,7 @@ namespace Formato.Tests
 {
     public class FrmImportarTests
     {
-        private const string Coordenadas4 = "29_05_10.50-110_57_30.25,29_05_11.00-110_57_31.00,29_05_12.00-110_57_32.00,29_05_13.00-110_57_33.00";
+        private const string Coordenadas4 = DatosDePrueba.Cuatro;
 
         public FrmImportarTests()
         {

@@ -30,6 +30,11 @@ namespace Formato.Tests
         // Calls a handler; each message box it shows is read and closed. Returns their texts.
         public static List<string> Pulsar(Form forma, string manejador)
         {
+            return Cerrando(() => forma.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { null, EventArgs.Empty }));
+        }
+
+        public static List<string> Cerrando(Action accion)
+        {
             var mensajes = new List<string>();
             var reloj = new Timer { Interval = 50 };
             reloj.Tick += (s, e) =>
@@ -45,7 +50,7 @@ namespace Formato.Tests
                 }
             };
             reloj.Start();
-            forma.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { null, EventArgs.Empty });
+            accion();
             reloj.Stop();
             return mensajes;
         }
