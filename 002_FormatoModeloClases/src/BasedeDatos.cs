@@ -80,6 +80,25 @@ namespace Formato.General
             return lista;
         }
 
+        public static DataTable ObtenerTabla(string nombre, string sql)
+        {
+            BasedeDatos objConexion = new BasedeDatos();
+            try
+            {
+                DataTable Tabla = new DataTable(nombre);
+                Tabla.Load(objConexion.GetReader(sql));
+                return Tabla;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+            finally
+            {
+                objConexion.CerrarConexion();
+            }
+        }
+
         public static string ObtenerValor(string sql)
         {
             List<string> valores = Consultar(sql, registros => registros[0].ToString());

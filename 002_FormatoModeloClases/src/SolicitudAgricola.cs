@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using Formato.General;
 
 namespace Formato.Modelo.Clases
@@ -462,33 +461,33 @@ namespace Formato.Modelo.Clases
         private string CondicionLlave()
         {
             return string.Format("CveFondo='{0}' AND MesSolicitud={1} AND AnioSolicitud={2} AND CvePoliza='{3}' AND CveTipoEndoso={4} AND CveInciso='{5}' AND Ciclo='{6}'",
-                EscaparTexto(this.CveFondo), this.MesSolicitud, this.AnioSolicitud, EscaparTexto(this.CvePoliza), this.CveTipoEndoso, EscaparTexto(this.CveInciso), EscaparTexto(this.Ciclo));
+                BasedeDatos.EscaparTexto(this.CveFondo), this.MesSolicitud, this.AnioSolicitud, BasedeDatos.EscaparTexto(this.CvePoliza), this.CveTipoEndoso, BasedeDatos.EscaparTexto(this.CveInciso), BasedeDatos.EscaparTexto(this.Ciclo));
         }
         private Dictionary<string, string> Columnas()
         {
             Dictionary<string, string> columnas = new Dictionary<string, string>();
-            columnas.Add("CveFondo", "'" + EscaparTexto(this.CveFondo) + "'");
+            columnas.Add("CveFondo", "'" + BasedeDatos.EscaparTexto(this.CveFondo) + "'");
             columnas.Add("MesSolicitud", this.MesSolicitud.ToString());
             columnas.Add("AnioSolicitud", this.AnioSolicitud.ToString());
-            columnas.Add("CvePoliza", "'" + EscaparTexto(this.CvePoliza) + "'");
-            columnas.Add("CveEndoso", "'" + EscaparTexto(this.CveEndoso) + "'");
+            columnas.Add("CvePoliza", "'" + BasedeDatos.EscaparTexto(this.CvePoliza) + "'");
+            columnas.Add("CveEndoso", "'" + BasedeDatos.EscaparTexto(this.CveEndoso) + "'");
             columnas.Add("CveTipoEndoso", this.CveTipoEndoso.ToString());
-            columnas.Add("CveInciso", "'" + EscaparTexto(this.CveInciso) + "'");
-            columnas.Add("Ciclo", "'" + EscaparTexto(this.Ciclo) + "'");
-            columnas.Add("ApPaterno", "'" + EscaparTexto(this.ApPaterno) + "'");
-            columnas.Add("ApMaterno", "'" + EscaparTexto(this.ApMaterno) + "'");
-            columnas.Add("Nombre", "'" + EscaparTexto(this.Nombre) + "'");
-            columnas.Add("CURP", "'" + EscaparTexto(this.CURP) + "'");
-            columnas.Add("RFC", "'" + EscaparTexto(this.RFC) + "'");
-            columnas.Add("CEDULA32D", "'" + EscaparTexto(this.Cedula32D) + "'");
-            columnas.Add("CURPSI", "'" + EscaparTexto(this.CURPSI) + "'");
-            columnas.Add("RFCSI", "'" + EscaparTexto(this.RFCSI) + "'");
+            columnas.Add("CveInciso", "'" + BasedeDatos.EscaparTexto(this.CveInciso) + "'");
+            columnas.Add("Ciclo", "'" + BasedeDatos.EscaparTexto(this.Ciclo) + "'");
+            columnas.Add("ApPaterno", "'" + BasedeDatos.EscaparTexto(this.ApPaterno) + "'");
+            columnas.Add("ApMaterno", "'" + BasedeDatos.EscaparTexto(this.ApMaterno) + "'");
+            columnas.Add("Nombre", "'" + BasedeDatos.EscaparTexto(this.Nombre) + "'");
+            columnas.Add("CURP", "'" + BasedeDatos.EscaparTexto(this.CURP) + "'");
+            columnas.Add("RFC", "'" + BasedeDatos.EscaparTexto(this.RFC) + "'");
+            columnas.Add("CEDULA32D", "'" + BasedeDatos.EscaparTexto(this.Cedula32D) + "'");
+            columnas.Add("CURPSI", "'" + BasedeDatos.EscaparTexto(this.CURPSI) + "'");
+            columnas.Add("RFCSI", "'" + BasedeDatos.EscaparTexto(this.RFCSI) + "'");
             columnas.Add("CveCultivo", this.CveCultivo.ToString());
             columnas.Add("CveTipoCultivo", this.CveTipoCultivo.ToString());
             columnas.Add("CveEstado", this.CveEstadoBien.ToString());
             columnas.Add("CveMunicipio", this.CveMunicipioBien.ToString());
             columnas.Add("CveTipoSegAgr", this.CveTipoSegAgr.ToString());
-            columnas.Add("Riesgos", "'" + EscaparTexto(this.Riesgos) + "'");
+            columnas.Add("Riesgos", "'" + BasedeDatos.EscaparTexto(this.Riesgos) + "'");
             columnas.Add("VigenciaAsegIni", "#" + this.VigenciaAsegIni.ToString("yyyy/MM/dd") + "#");
             columnas.Add("VigenciaAsegFin", "#" + this.VigenciaAsegFin.ToString("yyyy/MM/dd") + "#");
             columnas.Add("SuperficieAseg", this.SuperficieAseg.ToString());
@@ -500,36 +499,36 @@ namespace Formato.Modelo.Clases
             columnas.Add("NumPagoFin", this.NumPagoFin.ToString());
             columnas.Add("FecPago", "#" + this.FecPago.ToString("yyyy/MM/dd") + "#");
             columnas.Add("TipoCambio", this.TipoCambio.ToString());
-            columnas.Add("IdPredio", "'" + EscaparTexto(this.IdPredio) + "'");
-            columnas.Add("CveEnt", "'" + EscaparTexto(this.CveEnt) + "'");
-            columnas.Add("CveMun", "'" + EscaparTexto(this.CveMun) + "'");
-            columnas.Add("NomLoc", "'" + EscaparTexto(this.NomLoc) + "'");
-            columnas.Add("CveLoc", "'" + EscaparTexto(this.CveLoc) + "'");
-            columnas.Add("CveTipoAsen", "'" + EscaparTexto(this.CveTipoAsen) + "'");
-            columnas.Add("NombreAsentamiento", "'" + EscaparTexto(this.NombreAsentamiento) + "'");
-            columnas.Add("CveTipoVial", "'" + EscaparTexto(this.CveTipoVial) + "'");
-            columnas.Add("NomVial", "'" + EscaparTexto(this.NomVial) + "'");
-            columnas.Add("Carretera", "'" + EscaparTexto(this.Carretera) + "'");
-            columnas.Add("Camino", "'" + EscaparTexto(this.Camino) + "'");
-            columnas.Add("NumExtNum", "'" + EscaparTexto(this.NumExtNum) + "'");
-            columnas.Add("NumExtAlf", "'" + EscaparTexto(this.NumExtAlf) + "'");
-            columnas.Add("NumExt2", "'" + EscaparTexto(this.NumExt2) + "'");
-            columnas.Add("NumIntNum", "'" + EscaparTexto(this.NumIntNum) + "'");
-            columnas.Add("NumIntAlf", "'" + EscaparTexto(this.NumIntAlf) + "'");
-            columnas.Add("CP", "'" + EscaparTexto(this.CP) + "'");
-            columnas.Add("CveTipoRef1", "'" + EscaparTexto(this.CveTipoRef1) + "'");
-            columnas.Add("NomRef1", "'" + EscaparTexto(this.NomRef1) + "'");
-            columnas.Add("CveTipoRef2", "'" + EscaparTexto(this.CveTipoRef2) + "'");
-            columnas.Add("NomRef2", "'" + EscaparTexto(this.NomRef2) + "'");
-            columnas.Add("CveTipoRef3", "'" + EscaparTexto(this.CveTipoRef3) + "'");
-            columnas.Add("NomRef3", "'" + EscaparTexto(this.NomRef3) + "'");
-            columnas.Add("DescrUbic", "'" + EscaparTexto(this.DescrUbic) + "'");
-            columnas.Add("ApPaterno_Benef", "'" + EscaparTexto(this.ApPaterno_Benef) + "'");
-            columnas.Add("ApMaterno_Benef", "'" + EscaparTexto(this.ApMaterno_Benef) + "'");
-            columnas.Add("Nombre_Benef", "'" + EscaparTexto(this.Nombre_Benef) + "'");
-            columnas.Add("Indigena", "'" + EscaparTexto(this.Indigena) + "'");
-            columnas.Add("Discapacidad", "'" + EscaparTexto(this.Discapacidad) + "'");
-            columnas.Add("EstadoCivil", "'" + EscaparTexto(this.EstadoCivil) + "'");
+            columnas.Add("IdPredio", "'" + BasedeDatos.EscaparTexto(this.IdPredio) + "'");
+            columnas.Add("CveEnt", "'" + BasedeDatos.EscaparTexto(this.CveEnt) + "'");
+            columnas.Add("CveMun", "'" + BasedeDatos.EscaparTexto(this.CveMun) + "'");
+            columnas.Add("NomLoc", "'" + BasedeDatos.EscaparTexto(this.NomLoc) + "'");
+            columnas.Add("CveLoc", "'" + BasedeDatos.EscaparTexto(this.CveLoc) + "'");
+            columnas.Add("CveTipoAsen", "'" + BasedeDatos.EscaparTexto(this.CveTipoAsen) + "'");
+            columnas.Add("NombreAsentamiento", "'" + BasedeDatos.EscaparTexto(this.NombreAsentamiento) + "'");
+            columnas.Add("CveTipoVial", "'" + BasedeDatos.EscaparTexto(this.CveTipoVial) + "'");
+            columnas.Add("NomVial", "'" + BasedeDatos.EscaparTexto(this.NomVial) + "'");
+            columnas.Add("Carretera", "'" + BasedeDatos.EscaparTexto(this.Carretera) + "'");
+            columnas.Add("Camino", "'" + BasedeDatos.EscaparTexto(this.Camino) + "'");
+            columnas.Add("NumExtNum", "'" + BasedeDatos.EscaparTexto(this.NumExtNum) + "'");
+            columnas.Add("NumExtAlf", "'" + BasedeDatos.EscaparTexto(this.NumExtAlf) + "'");
+            columnas.Add("NumExt2", "'" + BasedeDatos.EscaparTexto(this.NumExt2) + "'");
+            columnas.Add("NumIntNum", "'" + BasedeDatos.EscaparTexto(this.NumIntNum) + "'");
+            columnas.Add("NumIntAlf", "'" + BasedeDatos.EscaparTexto(this.NumIntAlf) + "'");
+            columnas.Add("CP", "'" + BasedeDatos.EscaparTexto(this.CP) + "'");
+            columnas.Add("CveTipoRef1", "'" + BasedeDatos.EscaparTexto(this.CveTipoRef1) + "'");
+            columnas.Add("NomRef1", "'" + BasedeDatos.EscaparTexto(this.NomRef1) + "'");
+            columnas.Add("CveTipoRef2", "'" + BasedeDatos.EscaparTexto(this.CveTipoRef2) + "'");
+            columnas.Add("NomRef2", "'" + BasedeDatos.EscaparTexto(this.NomRef2) + "'");
+            columnas.Add("CveTipoRef3", "'" + BasedeDatos.EscaparTexto(this.CveTipoRef3) + "'");
+            columnas.Add("NomRef3", "'" + BasedeDatos.EscaparTexto(this.NomRef3) + "'");
+            columnas.Add("DescrUbic", "'" + BasedeDatos.EscaparTexto(this.DescrUbic) + "'");
+            columnas.Add("ApPaterno_Benef", "'" + BasedeDatos.EscaparTexto(this.ApPaterno_Benef) + "'");
+            columnas.Add("ApMaterno_Benef", "'" + BasedeDatos.EscaparTexto(this.ApMaterno_Benef) + "'");
+            columnas.Add("Nombre_Benef", "'" + BasedeDatos.EscaparTexto(this.Nombre_Benef) + "'");
+            columnas.Add("Indigena", "'" + BasedeDatos.EscaparTexto(this.Indigena) + "'");
+            columnas.Add("Discapacidad", "'" + BasedeDatos.EscaparTexto(this.Discapacidad) + "'");
+            columnas.Add("EstadoCivil", "'" + BasedeDatos.EscaparTexto(this.EstadoCivil) + "'");
             columnas.Add("PrimaRiesgo", this.PrimaRiesgo.ToString());
             columnas.Add("GastosAdquisicion", this.GastosAdquisicion.ToString());
             columnas.Add("GastosOperacionAdmon", this.GastosOperacionAdmon.ToString());
@@ -595,27 +594,12 @@ namespace Formato.Modelo.Clases
         }
         public static DataTable ObtenerListadoSolicitudAgricolaTabla(int pAño)
         {
-            BasedeDatos objConexion = new BasedeDatos();
-            try
+            List<string> columnas = new List<string>(new SolicitudAgricola().Columnas().Keys);
+            if (pAño <= 2019)
             {
-                DataTable Tabla = new DataTable("Solicitudes");
-                List<string> columnas = new List<string>(new SolicitudAgricola().Columnas().Keys);
-                if (pAño <= 2019)
-                {
-                    columnas.RemoveAll(c => c == "PrimaRiesgo" || c == "GastosAdquisicion" || c == "GastosOperacionAdmon" || c == "Utilidad" || c == "GastosExpedicionPoliza");
-                }
-                OleDbDataReader registros = objConexion.GetReader("SELECT " + string.Join(",", columnas.ToArray()) + " FROM SUBMAGRICOLA ORDER BY CvePoliza;");
-                Tabla.Load(registros);
-                return Tabla;
+                columnas.RemoveAll(c => c == "PrimaRiesgo" || c == "GastosAdquisicion" || c == "GastosOperacionAdmon" || c == "Utilidad" || c == "GastosExpedicionPoliza");
             }
-            catch (Exception)
-            {
-                return null;
-            }
-            finally
-            {
-                objConexion.CerrarConexion();
-            }
+            return BasedeDatos.ObtenerTabla("Solicitudes", "SELECT " + string.Join(",", columnas.ToArray()) + " FROM SUBMAGRICOLA ORDER BY CvePoliza;");
         }
         private static List<SolicitudAgricola> Consultar(string sql)
         {
@@ -691,11 +675,6 @@ namespace Formato.Modelo.Clases
                 GastosExpedicionPoliza = double.Parse(registros["GastosExpedicionPoliza"].ToString()),
                 Enviado = int.Parse(registros["Enviado"].ToString()),
             });
-        }
-
-        private static string EscaparTexto(string valor)
-        {
-            return valor == null ? null : valor.Replace("'", "''");
         }
     }
 }

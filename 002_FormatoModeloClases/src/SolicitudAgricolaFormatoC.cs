@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using Formato.General;
 
 namespace Formato.Modelo.Clases
@@ -233,22 +232,7 @@ namespace Formato.Modelo.Clases
         }
         public static DataTable ObtenerListadoSolicitudAgricolaFormatoCTabla()
         {
-            BasedeDatos objConexion = new BasedeDatos();
-            try
-            {
-                DataTable Tabla = new DataTable("Siniestros");
-                OleDbDataReader registros = objConexion.GetReader("SELECT Cvefondo, AnioSolicitud, Anio, Semestre, Poliza, Inciso, Ciclo, ApPaterno, ApMaterno, Nombres, CURP, RFC, CveCultivo, CveTipoCultivo, pkMunicipio, cveTipoSegAgr, Riesgos, SuperfSinies, Indemnizacion, enviado AS Enviado FROM SINIESTROAGRICOLA ORDER BY Poliza, Inciso;");
-                Tabla.Load(registros);
-                return Tabla;
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-            finally
-            {
-                objConexion.CerrarConexion();
-            }
+            return BasedeDatos.ObtenerTabla("Siniestros", "SELECT Cvefondo, AnioSolicitud, Anio, Semestre, Poliza, Inciso, Ciclo, ApPaterno, ApMaterno, Nombres, CURP, RFC, CveCultivo, CveTipoCultivo, pkMunicipio, cveTipoSegAgr, Riesgos, SuperfSinies, Indemnizacion, enviado AS Enviado FROM SINIESTROAGRICOLA ORDER BY Poliza, Inciso;");
         }
         private static List<SolicitudAgricolaFormatoC> Consultar(string sql)
         {

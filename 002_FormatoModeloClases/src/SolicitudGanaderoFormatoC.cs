@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using Formato.General;
 
 namespace Formato.Modelo.Clases
@@ -220,22 +219,7 @@ namespace Formato.Modelo.Clases
         }
         public static DataTable ObtenerListadoSolicitudGanaderoFormatoCTabla()
         {
-            BasedeDatos objConexion = new BasedeDatos();
-            try
-            {
-                DataTable Tabla = new DataTable("Siniestros");
-                OleDbDataReader registros = objConexion.GetReader("SELECT Cvefondo, AnioSolicitud, Anio, Bimestre, Poliza, Inciso, ApPaterno, ApMaterno, Nombres, CURP, RFC, PkEspFun, PkMunicipio, CveTipoSeguro, Riesgos, CabezasSinies, UnidadesSinies, Indemnizacion, enviado AS Enviado FROM SINIESTROGANADERO ORDER BY Poliza, Inciso;");
-                Tabla.Load(registros);
-                return Tabla;
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-            finally
-            {
-                objConexion.CerrarConexion();
-            }
+            return BasedeDatos.ObtenerTabla("Siniestros", "SELECT Cvefondo, AnioSolicitud, Anio, Bimestre, Poliza, Inciso, ApPaterno, ApMaterno, Nombres, CURP, RFC, PkEspFun, PkMunicipio, CveTipoSeguro, Riesgos, CabezasSinies, UnidadesSinies, Indemnizacion, enviado AS Enviado FROM SINIESTROGANADERO ORDER BY Poliza, Inciso;");
         }
         private static List<SolicitudGanaderoFormatoC> Consultar(string sql)
         {
