@@ -179,10 +179,8 @@ namespace Formato
                 AgregarRenglonGridErrores("Los riesgos no son válidos", riesgos);
         }
 
-        private void ValidarComunes(SolicitudAgricola agricola, SolicitudGanadero ganadero)
+        private void ValidarComunes(string poliza, string nombre)
         {
-            string poliza = agricola != null ? agricola.CvePoliza : ganadero.CvePoliza;
-            string nombre = agricola != null ? agricola.ApPaterno + agricola.ApMaterno + agricola.Nombre : ganadero.ApPaterno + ganadero.ApMaterno + ganadero.Nombre;
             if (poliza == "")
                 AgregarRenglonGridErrores("Columna 1. El campo Póliza viene vacio", poliza);
             if (nombre == "")
@@ -197,7 +195,7 @@ namespace Formato
             sol.MesSolicitud = mes;
             sol.AnioSolicitud = anio;
             sol.Enviado = 0;
-            LeerComunes(sol.GetType(), sol);
+            LeerComunes(sol);
             sol.Ciclo = Texto(16);
             sol.CveCultivo = Entero(17, "El cultivo");
             sol.CveTipoCultivo = Entero(18, "El tipo de cultivo");
@@ -236,7 +234,7 @@ namespace Formato
             sol.MesSolicitud = mes;
             sol.AnioSolicitud = anio;
             sol.Enviado = 0;
-            LeerComunes(sol.GetType(), sol);
+            LeerComunes(sol);
             sol.CveEspecie = Entero(16, "La especie");
             sol.CveFuncion = Entero(17, "La función");
             sol.CveEstadoAseg = Entero(18, "El estado");
@@ -271,8 +269,9 @@ namespace Formato
         }
 
         // Columnas 1 a 15, iguales en ambos ramos
-        private void LeerComunes(Type tipo, object sol)
+        private void LeerComunes(object sol)
         {
+            Type tipo = sol.GetType();
             string[] propiedades = { "CvePoliza", "CveEndoso", null, "CveInciso", "ApPaterno", "ApMaterno", "Nombre", "ApPaterno_Benef", "ApMaterno_Benef", "Nombre_Benef", "CURP", "RFC", "CURPSI", "RFCSI", "Cedula32D" };
             for (int i = 0; i < propiedades.Length; i++)
             {
@@ -311,7 +310,7 @@ namespace Formato
                 return;
             int errores = gNumeroErrores;
             SolicitudAgricola sol = LeerAgricola(0, 0);
-            ValidarComunes(sol, null);
+            ValidarComunes(sol.CvePoliza, sol.ApPaterno + sol.ApMaterno + sol.Nombre);
             ValidarCatalogo(new TipoEndoso().ObtenerTipoEndoso(sol.CveTipoEndoso).NomTipoEndoso != "", "tipo de endoso", Texto(3));
             ValidarCatalogo(new Cultivo().ObtenerCultivo(sol.CveCultivo).NomCultivo != "", "cultivo", Texto(17));
             ValidarCatalogo(new TipoCultivo().ObtenerTipoCultivo(sol.CveTipoCultivo).NomTipoCultivo != "", "tipo de cultivo", Texto(18));
@@ -331,7 +330,7 @@ namespace Formato
                 return;
             int errores = gNumeroErrores;
             SolicitudGanadero sol = LeerGanadero(0, 0);
-            ValidarComunes(null, sol);
+            ValidarComunes(sol.CvePoliza, sol.ApPaterno + sol.ApMaterno + sol.Nombre);
             ValidarCatalogo(new TipoEndoso().ObtenerTipoEndoso(sol.CveTipoEndoso).NomTipoEndoso != "", "tipo de endoso", Texto(3));
             ValidarCatalogo(new EspecieFuncion().ObtenerPkEspFun(sol.CveEspecie, sol.CveFuncion).getPkEspFun() != 0, "especie y función", Texto(16) + "-" + Texto(17));
             ValidarCatalogo(new Municipio().ObtenerMunicipio(sol.CveEstadoAseg, sol.CveMunicipioAseg).NomMunicipio != "", "estado y municipio", Texto(18) + "-" + Texto(19));
