@@ -219,7 +219,7 @@ namespace Formato
                         }
 
                         //ASIGNAMOS EL NOMBRE DEL ARCHIVO
-                        var archivo = exploradorArchivos.SelectedPath + "\\";
+                        var archivo = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                         archivo = archivo + CveCliente + "_" + semestre + "_" + año;
 
                         //CREAMOS EL ARCHIVO 
@@ -289,7 +289,7 @@ namespace Formato
                         }
 
                         //ASIGNAMOS EL NOMBRE DEL ARCHIVO
-                        var archivo = exploradorArchivos.SelectedPath + "\\";
+                        var archivo = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                         archivo = archivo + CveCliente + "_" + semestre + "_" + año;
 
 

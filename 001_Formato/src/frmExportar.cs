@@ -178,7 +178,7 @@ namespace Formato
                             {
                                 lngAño = lstRenglon.AnioSolicitud;
                                 lngMes = lstRenglon.MesSolicitud;
-                                _rutaArchivoTexto = exploradorArchivos.SelectedPath + "\\";
+                                _rutaArchivoTexto = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                                 _rutaArchivoTexto = _rutaArchivoTexto + CveCliente + "_" + FuncionesGenerales.ObtenerMesActual(lngMes) + "_" + System.DateTime.Now.Year + "_" + (new Consecutivos()).ObtenerConsecutivo(int.Parse(PkCliente), CveCliente, 2, lngMes, lngAño).Consecutivo;
                                 //ABRIMOS U CREAMOS EL ARCHIVO PARA EXPORTAR
                                 Fs = null;
@@ -440,7 +440,7 @@ namespace Formato
                             {
                                 lngMes = lstRenglon.MesSolicitud;
                                 lngAño = lstRenglon.AnioSolicitud;
-                                _rutaArchivoTexto = exploradorArchivos.SelectedPath + "\\";
+                                _rutaArchivoTexto = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                                 _rutaArchivoTexto = _rutaArchivoTexto + CveCliente + "_" + FuncionesGenerales.ObtenerMesActual(lngMes) + "_" + System.DateTime.Now.Year + "_" + (new Consecutivos()).ObtenerConsecutivo(int.Parse(PkCliente), CveCliente, 1, lngMes, lngAño).Consecutivo;
                                 //ABRIMOS U CREAMOS EL ARCHIVO PARA EXPORTAR
                                 Fs = null;

@@ -1173,7 +1173,7 @@ namespace Formato
                                 {
                                     anio = mrow.AnioSolicitud;
                                     mes = mrow.MesSolicitud;
-                                    strDirFileGanado = exploradorArchivos.SelectedPath + "\\";
+                                    strDirFileGanado = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                                     strDirFileGanado = strDirFileGanado + CveCliente + "_" +
                                                        FuncionesGenerales.ObtenerMesActual(mes) + "_" +
                                                        DateTime.Now.Year + "_" +
@@ -1247,7 +1247,7 @@ namespace Formato
                                 {
                                     mes = mrow.MesSolicitud;
                                     anio = mrow.AnioSolicitud;
-                                    strDirFileGanado = exploradorArchivos.SelectedPath + "\\";
+                                    strDirFileGanado = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                                     strDirFileGanado = strDirFileGanado + CveCliente + "_" +
                                                        FuncionesGenerales.ObtenerMesActual(mes) + "_" +
                                                        DateTime.Now.Year + "_" +
@@ -1352,7 +1352,7 @@ namespace Formato
                     StreamWriter file;
                     if (!optAgricola.Checked)
                     {
-                        strDirFileGanado = exploradorArchivos.SelectedPath + "\\";
+                        strDirFileGanado = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                         strDirFileGanado = strDirFileGanado + CveCliente + "_" + _nombreArchivo;
                         file = File.CreateText(strDirFileGanado + ".gan");
                         strline = "|0||||" + "||0|0|0|" + "0|0||0|" +
@@ -1363,7 +1363,7 @@ namespace Formato
                     }
                     else
                     {
-                        strDirFileGanado = exploradorArchivos.SelectedPath + "\\";
+                        strDirFileGanado = exploradorArchivos.SelectedPath + Path.DirectorySeparatorChar;
                         strDirFileGanado = strDirFileGanado + CveCliente + "_" + _nombreArchivo;
                         file = File.CreateText(strDirFileGanado + ".agr");
                         strline = "|0||||" + "|||0|0|" + "0|0|0||0|" + "0|";
