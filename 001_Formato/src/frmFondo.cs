@@ -8,7 +8,7 @@ namespace Formato
 {
     public partial class frmFondo : Form
     {
-        private const string llaveRegistro = @"SOFTWARE\Velnora\FORMATOB_V6";
+        private const string llaveRegistro = @"SOFTWARE\Velnora\FORMATOB_V6\";
 
         public frmFondo()
         {
