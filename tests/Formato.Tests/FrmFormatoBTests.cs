@@ -14,7 +14,7 @@ namespace Formato.Tests
             Pantalla.RegistrarFondo("FAPSON", 1);
         }
 
-        private static frmFormatoB Capturar(bool agricola)
+        internal static frmFormatoB Capturar(bool agricola)
         {
             var forma = new frmFormatoB();
             Pantalla.Pulsar(forma, "frmFormatoB_Load");
@@ -53,6 +53,8 @@ namespace Formato.Tests
                 Pantalla.Control<DateTimePicker>(forma, "txtFechaPagoAgr").Value = new DateTime(2024, 5, 2);
                 Pantalla.Escribir(forma, "txtSuperficieAseguradaAgr", "10");
                 Pantalla.Escribir(forma, "txtSumaAseguradaAgr", "50000");
+                Pantalla.Escribir(forma, "txtPmaRiesgoAgr", "60");
+                Pantalla.Escribir(forma, "txtUtilidadAgr", "40");
                 for (int i = 1; i <= 4; i++)
                 {
                     Pantalla.Control<DataGridView>(forma, "grdCoordenas").Rows.Add(i.ToString(), "29_05_1" + i + ".00", "110_57_30.00");

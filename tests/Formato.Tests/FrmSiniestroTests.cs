@@ -13,7 +13,7 @@ namespace Formato.Tests
             Pantalla.RegistrarFondo("FAPSON", 1);
         }
 
-        private static frmSiniestro Capturar(bool agricola, string poliza)
+        internal static frmSiniestro Capturar(bool agricola, string poliza)
         {
             var forma = new frmSiniestro();
             Pantalla.Pulsar(forma, "frmSiniestro_Load");
@@ -24,6 +24,8 @@ namespace Formato.Tests
             Pantalla.Escribir(forma, "txtInciso", "2");
             Pantalla.Escribir(forma, "txtApPaterno", "LÓPEZ");
             Pantalla.Escribir(forma, "txtNombres", "ANA");
+            Pantalla.Escribir(forma, "txtCURP", "LOAA800101MSRPNN09");
+            Pantalla.Escribir(forma, "txtRFC", "LOAA800101AB1");
             Pantalla.Elegir(forma, "cboEstado", "26-");
             Pantalla.Elegir(forma, "cboMunicipio", "030-");
             Pantalla.Elegir(forma, "cboTipoSeguro", agricola ? "2-" : "22-");

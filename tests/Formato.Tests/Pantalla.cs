@@ -27,13 +27,14 @@ namespace Formato.Tests
             Xunit.Assert.True(combo.SelectedIndex >= 0, nombre + ": " + textoInicial);
         }
 
-        // Calls a handler; each message box it shows is read and closed. Returns their texts.
-        public static List<string> Pulsar(Form forma, string manejador)
+        // Calls a handler; each message box it shows is read and answered (closed unless told), every other open form is
+        // handed to otraForma. Returns the messages' texts.
+        public static List<string> Pulsar(Form forma, string manejador, DialogResult respuesta = DialogResult.Cancel, Action<Form> otraForma = null)
         {
-            return Cerrando(() => forma.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { null, EventArgs.Empty }));
+            return Cerrando(() => forma.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { null, EventArgs.Empty }), respuesta, otraForma);
         }
 
-        public static List<string> Cerrando(Action accion)
+        public static List<string> Cerrando(Action accion, DialogResult respuesta = DialogResult.Cancel, Action<Form> otraForma = null)
         {
             var mensajes = new List<string>();
             var reloj = new Timer { Interval = 50 };
@@ -45,7 +46,11 @@ namespace Formato.Tests
                     {
                         mensajes.Add(string.Join(" ", abierta.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                             .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(abierta)).ToArray()));
-                        abierta.Close();
+                        abierta.DialogResult = respuesta;
+                    }
+                    else if (otraForma != null)
+                    {
+                        otraForma(abierta);
                     }
                 }
             };
@@ -55,9 +60,18 @@ namespace Formato.Tests
             return mensajes;
         }
 
+        // Under Mono the folder dialog is a DialogForm whose owner is the FolderBrowserDialog: answers it with carpeta
+        public static void ElegirCarpeta(Form dialogo, string carpeta)
+        {
+            if (dialogo.GetType().Name != "DialogForm") return;
+            var explorador = (FolderBrowserDialog)dialogo.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+            explorador.SelectedPath = carpeta;
+            ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(explorador)).PerformClick();
+        }
+
         public static void RegistrarFondo(string cveCliente, int pkCliente)
         {
-            RegistryKey llave = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Velnora\FORMATOB_V6");
+            RegistryKey llave = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Velnora\FORMATOB_V6\");
             llave.SetValue("CveCliente", cveCliente);
             llave.SetValue("PkCliente", pkCliente.ToString());
             llave.Close();
