@@ -106,13 +106,13 @@ namespace Formato.Tests
         public void ElFormatoCSeExportaDentroDeLaCarpetaElegida()
         {
             Pantalla.Pulsar(FrmSiniestroTests.Capturar(true, "SIN-1"), "btnGuardar_Click");
-            var exportar = new FrmExportarFc { PkCliente = "1", CveCliente = "FAPSON", semestre = "2", año = "2026" };
+            var exportar = new FrmExportarFc { PkCliente = "1", CveCliente = "FAPSON", semestre = "JULIO_DICIEMBRE", año = "2026" };
             Pantalla.Pulsar(exportar, "FrmExportarFc_Load");
             Assert.Contains(Pantalla.Pulsar(exportar, "btnValidarInformacion_Click"), m => m.Contains("El proceso de validación ha concluido"));
 
             string carpeta = CarpetaNueva();
             Pantalla.Pulsar(exportar, "btnExportarArchivos_Click", otraForma: f => Pantalla.ElegirCarpeta(f, carpeta));
-            Assert.StartsWith("SIN-1|2|LÓPEZ||ANA|", Assert.Single(File.ReadAllLines(Path.Combine(carpeta, "FAPSON_2_2026.agr"))));
+            Assert.StartsWith("SIN-1|2|LÓPEZ||ANA|", Assert.Single(File.ReadAllLines(Path.Combine(carpeta, "FAPSON_JULIO_DICIEMBRE_2026.agr"))));
         }
 
         [Fact]
