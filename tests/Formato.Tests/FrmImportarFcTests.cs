@@ -13,8 +13,7 @@ namespace Formato.Tests
         {
             SolicitudAgricolaFormatoC.BorraRegistros();
             string linea = "SA-9|1|LÓPEZ||ANA|||2026/2026|3|1|26|30|2|3|7.5|1500.5|" + DatosDePrueba.Cuatro;
-            string carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(carpeta);
+            string carpeta = Pantalla.CarpetaNueva();
             string archivo = Path.Combine(carpeta, "FAPSON_JULIO_DICIEMBRE_2026.agr");
 
             File.WriteAllLines(archivo, new[] { linea.Substring(0, linea.LastIndexOf('|')) });

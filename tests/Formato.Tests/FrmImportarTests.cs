@@ -46,8 +46,7 @@ namespace Formato.Tests
 
         private static frmImportar Validar(bool agricola, params string[] lineas)
         {
-            string carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(carpeta);
+            string carpeta = Pantalla.CarpetaNueva();
             string archivo = Path.Combine(carpeta, "FAPSON_MAYO_2024_1" + (agricola ? ".agr" : ".ani"));
             File.WriteAllLines(archivo, lineas);
             var forma = new frmImportar { CveCliente = "FAPSON", PkCliente = "1" };

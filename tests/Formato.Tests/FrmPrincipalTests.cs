@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Windows.Forms;
 using Formato.Modelo.Clases;
@@ -38,13 +37,6 @@ namespace Formato.Tests
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal(poliza, grid.Rows[0].Cells["Poliza"].Value.ToString());
             Assert.Equal(total, Pantalla.Control<Label>(principal, "lblTotalGobFed").Text);
-        }
-
-        private static string CarpetaNueva()
-        {
-            string carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(carpeta);
-            return carpeta;
         }
 
         [Fact]
@@ -94,7 +86,7 @@ namespace Formato.Tests
             Pantalla.Control<ComboBox>(exportar, "cmbAño").SelectedIndex = 1;
             Assert.Contains(Pantalla.Pulsar(exportar, "btnValidarInformacion_Click"), m => m.Contains("El proceso de validación ha concluido"));
 
-            string carpeta = CarpetaNueva();
+            string carpeta = Pantalla.CarpetaNueva();
             Pantalla.Pulsar(exportar, "btnExportarArchivos_Click", otraForma: f => Pantalla.ElegirCarpeta(f, carpeta));
             string archivo = Assert.Single(Directory.GetFiles(carpeta));
             Assert.StartsWith("FAPSON_", Path.GetFileName(archivo));
@@ -110,7 +102,7 @@ namespace Formato.Tests
             Pantalla.Pulsar(exportar, "FrmExportarFc_Load");
             Assert.Contains(Pantalla.Pulsar(exportar, "btnValidarInformacion_Click"), m => m.Contains("El proceso de validación ha concluido"));
 
-            string carpeta = CarpetaNueva();
+            string carpeta = Pantalla.CarpetaNueva();
             Pantalla.Pulsar(exportar, "btnExportarArchivos_Click", otraForma: f => Pantalla.ElegirCarpeta(f, carpeta));
             Assert.StartsWith("SIN-1|2|LÓPEZ||ANA|", Assert.Single(File.ReadAllLines(Path.Combine(carpeta, "FAPSON_JULIO_DICIEMBRE_2026.agr"))));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -58,6 +59,14 @@ namespace Formato.Tests
             accion();
             reloj.Stop();
             return mensajes;
+        }
+
+        // A fresh empty folder for the files a test writes
+        public static string CarpetaNueva()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            return carpeta;
         }
 
         // Under Mono the folder dialog is a DialogForm whose owner is the FolderBrowserDialog: answers it with carpeta
