@@ -75,7 +75,7 @@ namespace Formato
         /// <returns></returns>
         public static Boolean ValidaCURP(String _curp)
         {
-            String _expresionCurp = "^.*(?=.{18})(?=.*[0-9])(?=.*[A-ZÑ]).*$";
+            String _expresionCurp = "^(?=.{18}$)(?=.*[0-9])(?=.*[A-ZÑ]).*$";
 
             try
             {
@@ -760,7 +760,7 @@ namespace Formato
                         if (_tipoEndoso == 0 || _tipoEndoso == 1 || _tipoEndoso == 2 || _tipoEndoso == 5 || _tipoEndoso == 6 ||
                             _tipoEndoso == 10 || _tipoEndoso == 11)
                         {
-                            if (_tipoEndoso != 0 || _tipoEndoso != 10 || _numPagoIni == 1)
+                            if ((_tipoEndoso != 0 && _tipoEndoso != 10) || _numPagoIni == 1)
                             {
                                 if (_sumaAsegurada == 0)
                                 {
@@ -782,7 +782,7 @@ namespace Formato
 
                         if (_tipoEndoso == 0 || _tipoEndoso == 2 || _tipoEndoso == 6 || _tipoEndoso == 10 || _tipoEndoso == 11)
                         {
-                            if (_tipoEndoso != 0 || _tipoEndoso != 10 && _numPagoIni == 1)
+                            if ((_tipoEndoso != 0 && _tipoEndoso != 10) || _numPagoIni == 1)
                             {
                                 if (_superficieAsegurado == 0)
                                 {
@@ -1090,7 +1090,7 @@ namespace Formato
 
 						if (_tipoEndoso != 98)
 						{
-							if (_tipoEndoso != 0 || _tipoEndoso != 10 || _numPagoIni == 1)
+							if ((_tipoEndoso != 0 && _tipoEndoso != 10) || _numPagoIni == 1)
 							{
 								if (_tipoEndoso != 3)
 								{
@@ -1320,7 +1320,7 @@ namespace Formato
 
                     if (_tipoEndoso == 0 || _tipoEndoso == 2 || _tipoEndoso == 6 || _tipoEndoso == 10 || _tipoEndoso == 12)
                     {
-                        if (_tipoEndoso != 0 || _tipoEndoso != 10 && _numPagoIni == 1)
+                        if ((_tipoEndoso != 0 && _tipoEndoso != 10) || _numPagoIni == 1)
                         {
                             if (_cabezasAseg == 0 && _unidadesAseg == 0)
                             {
@@ -1342,7 +1342,7 @@ namespace Formato
                     if (_tipoEndoso == 0 || _tipoEndoso == 1 || _tipoEndoso == 2 || _tipoEndoso == 5 || _tipoEndoso == 6 ||
                                     _tipoEndoso == 10 || _tipoEndoso == 12)
                     {
-                        if (_tipoEndoso != 0 || _tipoEndoso != 10 && _numPagoIni == 1)
+                        if ((_tipoEndoso != 0 && _tipoEndoso != 10) || _numPagoIni == 1)
                         {
                             if (_sumaAsegurada == 0)
                             {
@@ -1435,20 +1435,21 @@ namespace Formato
         {
             if (tablaInformacion != null)
             {
+                Microsoft.Office.Interop.Excel.Application excel = null;
                 try
                 {
 					tablaInformacion.Columns.Remove("Enviado");
 
-					Microsoft.Office.Interop.Excel.Application excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+					excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
                     excel.Workbooks.Add(System.Reflection.Missing.Value);
                     Microsoft.Office.Interop.Excel.Worksheet ws = excel.ActiveSheet;
 
                     ws.Cells[1, 1] = tituloDocumento;
 
-                    ws.Range[("A1:A1"), System.Type.Missing].Style.Font.Color = System.Drawing.Color.Green;
+                    ws.Range[("A1:A1"), System.Type.Missing].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Green);
                     ws.Range["A1:A1", System.Type.Missing].Font.Size = 28;
                     ws.Range["A2:BJ2", System.Type.Missing].Font.Bold = true;
-                    ws.Range[("A2:BJ2"), System.Type.Missing].Style.Font.Color = System.Drawing.Color.Black;
+                    ws.Range[("A2:BJ2"), System.Type.Missing].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
 
                     ws.Range["A3:BJ3", System.Type.Missing].Font.Bold = false;
 
@@ -1480,12 +1481,14 @@ namespace Formato
                         }
                         catch (Exception ex)
                         {
+                            excel.Quit();
                             Formato.General.ControlExcepciones.MensajeError("Información", "Ocurrio un error al generar el reporte de Excel");
                         }
                     }
                     else
                         excel.Visible = true;
                 }catch (Exception ex){
+                        if (excel != null) excel.Quit();
                         Formato.General.ControlExcepciones.MensajeError("Información", "Ocurrio un error al generar el reporte de Excel");
                     }
             }

@@ -1108,7 +1108,7 @@ namespace Formato
                         if (pAño >= 2020)
                         {
                             double _porcentajeTarifa = _renglon.PrimaRiesgo + _renglon.GastosAdquisicion + _renglon.GastosOperacionAdmon + _renglon.GastosExpedicionPoliza + _renglon.Utilidad;
-                            if (_porcentajeTarifa != 100)
+                            if (Math.Round(_porcentajeTarifa, 2) != 100)
                             {
                                 AgregarRenglonGridErrores("El total de la tarifa debe ser 100", _numeroLinea, _porcentajeTarifa.ToString(), _poliza, _inciso, _endoso);
                                 gNumeroErrores = gNumeroErrores + 1;
@@ -1130,9 +1130,9 @@ namespace Formato
                             }
                             else
                             {
-                                if (_renglon.NumPagoFin > _renglon.NumPagoIni)
+                                if (_renglon.NumPagoIni > _renglon.NumPagoFin)
                                 {
-                                    AgregarRenglonGridErrores("El numero de pago final no debe ser mayor al pago inicial", _numeroLinea, _renglon.NumPagoFin.ToString(), _poliza, _inciso, _endoso);
+                                    AgregarRenglonGridErrores("El numero de pago inicial no debe ser mayor al pago final", _numeroLinea, _renglon.NumPagoIni.ToString(), _poliza, _inciso, _endoso);
                                     gNumeroErrores = gNumeroErrores + 1;
                                 }
                             }
@@ -1885,7 +1885,7 @@ namespace Formato
                         if (pAño >= 2020)
                         {
                             double _porcentajeTarifa = _renglon.PrimaRiesgo + _renglon.GastosAdquisicion + _renglon.GastosOperacionAdmon + _renglon.GastosExpedicionPoliza + _renglon.Utilidad;
-                            if (_porcentajeTarifa != 100)
+                            if (Math.Round(_porcentajeTarifa, 2) != 100)
                             {
                                 AgregarRenglonGridErrores("El total de la tarifa debe ser 100", _numeroLinea, _porcentajeTarifa.ToString(), _poliza, _inciso, _endoso);
                                 gNumeroErrores = gNumeroErrores + 1;
@@ -1907,9 +1907,9 @@ namespace Formato
                             }
                             else
                             {
-                                if (_renglon.NumPagoFin > _renglon.NumPagoIni)
+                                if (_renglon.NumPagoIni > _renglon.NumPagoFin)
                                 {
-                                    AgregarRenglonGridErrores("El numero de pago final no debe ser mayor al pago inicial", _numeroLinea, _renglon.NumPagoFin.ToString(), _poliza, _inciso, _endoso);
+                                    AgregarRenglonGridErrores("El numero de pago inicial no debe ser mayor al pago final", _numeroLinea, _renglon.NumPagoIni.ToString(), _poliza, _inciso, _endoso);
                                     gNumeroErrores = gNumeroErrores + 1;
                                 }
                             }
@@ -2184,7 +2184,7 @@ namespace Formato
                         }
                         else
                         {
-                            if (_primaEmiGobFed != 0 || _totalCobrado != 0 || _primaCobAsegurado != 0 || _primaEmiAsegurado != 0 || _primaCobAsegurado != 0)
+                            if (_primaEmiGobFed != 0 || _totalCobrado != 0 || _primaCobAsegurado != 0 || _primaEmiAsegurado != 0 || _primaCobGobFed != 0)
                             {
                                 if (_totalEmitido > 0)
                                 {
@@ -2213,7 +2213,7 @@ namespace Formato
                         }
                         else
                         {
-                            if (_primaEmiGobFed != 0 || _totalEmitido != 0 || _primaCobAsegurado != 0 || _primaEmiAsegurado != 0 || _primaCobAsegurado != 0)
+                            if (_primaEmiGobFed != 0 || _totalEmitido != 0 || _primaCobAsegurado != 0 || _primaEmiAsegurado != 0 || _primaCobGobFed != 0)
                             {
                                 if (_totalCobrado > 0)
                                 {
@@ -2412,7 +2412,7 @@ namespace Formato
                                 }
                                 else
                                 {
-                                    if (_primaCobAsegurado != 0 || _totalCobrado != 0 || _primaCobAsegurado != 0 || _primaEmiGobFed != 0 || _primaEmiAsegurado != 0)
+                                    if (_primaCobAsegurado != 0 || _totalCobrado != 0 || _primaCobGobFed != 0 || _primaEmiGobFed != 0 || _primaEmiAsegurado != 0)
                                     {
                                         if (_totalEmitido < 0)
                                         {

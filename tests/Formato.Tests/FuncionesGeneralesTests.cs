@@ -27,6 +27,9 @@ namespace Formato.Tests
             Assert.False(Agricola(1, 0, 50000, 1000, 500, 1500, 2, 3));
             Assert.True(Agricola(5, -10, -50000, -1000, -500, -1500, 1, 1));
             Assert.False(Agricola(5, 10, -50000, -1000, -500, -1500, 1, 1));
+            // A later payment of a fractional initial or rehabilitation policy insures nothing: no area, no sum
+            Assert.True(Agricola(0, 0, 0, 1000, 500, 1500, 2, 3));
+            Assert.True(Agricola(10, 0, 0, 1000, 500, 1500, 2, 3));
         }
 
         [Fact]
@@ -36,6 +39,13 @@ namespace Formato.Tests
             Assert.False(Ganadero(0, -10, 100000, 1000, 1));
             Assert.False(Ganadero(0, 10, 0, 1000, 1));
             Assert.False(Ganadero(5, 10, -100000, -1000, 1));
+            // A later payment of a fractional initial or rehabilitation policy: no heads, sum nor issued premium, only collected
+            foreach (int tipoEndoso in new[] { 0, 10 })
+            {
+                bool resultado = false;
+                Pantalla.Cerrando(() => resultado = FuncionesGenerales.ValidarReglasNegocioGanadero(tipoEndoso, 0, 1000, 500, 1500, "P-1", "0", "1", 2, 3, 0, 0, 1, 0, 0, 0));
+                Assert.True(resultado, "Tipo de endoso " + tipoEndoso);
+            }
         }
 
         [Fact]
