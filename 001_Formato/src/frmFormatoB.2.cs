@@ -63,7 +63,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboTipoVialidad.SelectedIndex = -1;
                         }
                     }
                     else
@@ -86,10 +86,10 @@ namespace Formato
                 int cveEnt = 0, cveMun = 0, cveLoc = 0, cveTipVia = 0;
                 try
                 {
+                    cveTipVia = int.Parse((cboEntreVialidadesTipo2.SelectedItem as ItemCombo).ValueStr.ToString());
                     cveEnt = int.Parse((cboEntidadFederativa.SelectedItem as ItemCombo).Value.ToString());
                     cveMun = int.Parse((cboMunicipio.SelectedItem as ItemCombo).Value.ToString());
                     cveLoc = int.Parse((cboLocalidad.SelectedItem as ItemCombo).Value.ToString());
-                    cveTipVia = int.Parse((cboEntreVialidadesTipo2.SelectedItem as ItemCombo).ValueStr.ToString());
                 }
                 catch
                 {
@@ -133,7 +133,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboEntreVialidadesTipo2.SelectedIndex = -1;
                         }
                     }
                     else
@@ -156,10 +156,10 @@ namespace Formato
                 int cveEnt = 0, cveMun = 0, cveLoc = 0, cveTipVia = 0;
                 try
                 {
+                    cveTipVia = int.Parse((cboVialidadPosteriorTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                     cveEnt = int.Parse((cboEntidadFederativa.SelectedItem as ItemCombo).Value.ToString());
                     cveMun = int.Parse((cboMunicipio.SelectedItem as ItemCombo).Value.ToString());
                     cveLoc = int.Parse((cboLocalidad.SelectedItem as ItemCombo).Value.ToString());
-                    cveTipVia = int.Parse((cboVialidadPosteriorTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                 }
                 catch
                 {
@@ -203,7 +203,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboVialidadPosteriorTipo1.SelectedIndex = -1;
                         }
                     }
                     else
@@ -316,6 +316,7 @@ namespace Formato
                 catch
                 {
                     ControlExcepciones.Mensaje("Advertencia", "Debe seleccionar Estado, Municipio, Localidad y Tipo de vialidad para seleccionar el nombre de vialidad.");
+                    return;
                 }
 
                 if (cboNombreAsentamiento.SelectedItem != null)
@@ -341,7 +342,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboNombreAsentamiento.SelectedIndex = -1;
                         }
                     }
 
@@ -443,7 +444,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboNombreVialidad.SelectedIndex = -1;
+                            cboEntreVialidadesNombre1.SelectedIndex = -1;
                         }
                     }
                     else if (valorV == "0")
@@ -493,7 +494,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboNombreVialidad.SelectedIndex = -1;
+                            cboEntreVialidadesNombre2.SelectedIndex = -1;
                         }
                     }
                     else if (valorV == "0")

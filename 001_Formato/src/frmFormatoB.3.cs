@@ -158,7 +158,7 @@ namespace Formato
 					}
 					else
 					{
-						objSolicitudAgricola.CveTipoAsen = ((ItemCombo)cboTipoAsentamientoHumano.SelectedItem).Text;
+						objSolicitudAgricola.CveTipoAsen = ((ItemCombo)cboTipoAsentamientoHumano.SelectedItem).ValueStr;
 					}
                    
                     if (cboNombreAsentamiento.SelectedItem == null)
@@ -594,7 +594,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
+            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
                 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7
                 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8
                 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
@@ -622,7 +622,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
             {
                 e.Handled = false;
             }
@@ -647,7 +647,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
             {
                 e.Handled = false;
             }
@@ -671,7 +671,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
             {
                 e.Handled = false;
             }
@@ -696,7 +696,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
             {
                 e.Handled = false;
             }
@@ -721,7 +721,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
             {
                 e.Handled = false;
             }

@@ -20,7 +20,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -38,7 +38,7 @@ namespace Formato
             if (Char.IsDigit(e.KeyChar)) e.Handled = false;
             else if (Char.IsControl(e.KeyChar)) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -56,7 +56,7 @@ namespace Formato
             if (Char.IsDigit(e.KeyChar)) e.Handled = false;
             else if (Char.IsControl(e.KeyChar)) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -111,7 +111,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -133,7 +133,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -155,7 +155,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -177,7 +177,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -199,7 +199,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -221,7 +221,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -243,7 +243,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -265,7 +265,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -287,7 +287,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -311,7 +311,7 @@ namespace Formato
                 || e.KeyChar == '.'
                 ) e.Handled = false;
             else if (
-                e.KeyChar == '-' &&
+                e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null &&
                 (
                (cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
             || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6
@@ -359,6 +359,7 @@ namespace Formato
         //Click en la celda
         private void grdCoordenas_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (grdCoordenas.CurrentRow == null) return;
             string latitud = grdCoordenas.CurrentRow.Cells["Latitud"].Value.ToString();
             string[] lat = latitud.Split('_');
             string longitud = grdCoordenas.CurrentRow.Cells["Longitud"].Value.ToString();

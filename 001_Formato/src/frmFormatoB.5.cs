@@ -399,12 +399,12 @@ namespace Formato
                 flag = false;
                 text = text + "- Fecha de vigencia término." + Environment.NewLine;
             }
-            if (this.optAgricola.Checked && (Math.Round((double)(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoAgr.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalAgr.Text == "" ? "0" : this.txtPrimasCobradasGobFederalAgr.Text), 2)), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalAgr.Text), 2)))
+            if (this.optAgricola.Checked && (Math.Round((double)(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoAgr.Text == "" ? "0" : this.txtPrimasCobradasAseguradoAgr.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalAgr.Text == "" ? "0" : this.txtPrimasCobradasGobFederalAgr.Text), 2)), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalAgr.Text == "" ? "0" : this.txtPrimasCobradasTotalAgr.Text), 2)))
             {
                 flag = false;
                 text = text + "- El total cobrado está incorrecto." + Environment.NewLine;
             }
-            if (this.optGanadero.Checked && (Math.Round((double)(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoGan.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalGan.Text == "" ? "0" : this.txtPrimasCobradasGobFederalGan.Text), 2)), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalGan.Text), 2)))
+            if (this.optGanadero.Checked && (Math.Round((double)(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoGan.Text == "" ? "0" : this.txtPrimasCobradasAseguradoGan.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalGan.Text == "" ? "0" : this.txtPrimasCobradasGobFederalGan.Text), 2)), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalGan.Text == "" ? "0" : this.txtPrimasCobradasTotalGan.Text), 2)))
             {
                 flag = false;
                 text = text + "- El total cobrado está incorrecto." + Environment.NewLine;
@@ -499,7 +499,7 @@ namespace Formato
                 flag = false;
                 text = text + "- Deben ser 4 coordenadas " + Environment.NewLine;
             }
-            if (this.optAgricola.Checked && (this.cboAñoPresup.SelectedIndex == 2019) && (this.txtTotTarifaAgr.Text != "100"))
+            if (this.optAgricola.Checked && (this.cboAñoPresup.Text == "2019") && (this.txtTotTarifaAgr.Text != "100"))
             {
                 flag = false;
                 text = text + "- La tarifa es incorrecta, el total debe dar 100 " + Environment.NewLine;

@@ -357,7 +357,7 @@ namespace Formato
             }
             catch (Exception ex)
             {
-
+                General.ControlExcepciones.Error("Error", "Error al guardar las coordenadas: " + ex.Message, ex.StackTrace);
             }
         }      
 

@@ -516,10 +516,10 @@ namespace Formato
                 int Edofed=0, CveMpio=0, CveLocalidad=0, CveVial=0;
                 try
                 {
+                    CveVial = int.Parse((cboEntreVialidadesTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                     Edofed = int.Parse((cboEntidadFederativa.SelectedItem as ItemCombo).Value.ToString());
                     CveMpio = int.Parse((cboMunicipio.SelectedItem as ItemCombo).Value.ToString());
                     CveLocalidad = int.Parse((cboLocalidad.SelectedItem as ItemCombo).Value.ToString());
-                    CveVial = int.Parse((cboEntreVialidadesTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                 }
                 catch
                 {
@@ -558,13 +558,13 @@ namespace Formato
                                 cboTipoVialidad.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = testVal });
                                 cboEntreVialidadesTipo2.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = testVal });
                                 cboVialidadPosteriorTipo1.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = testVal }); 
-                                cboEntreVialidadesTipo1.SelectedIndex = cboTipoVialidad.FindStringExact(testVal);
+                                cboEntreVialidadesTipo1.SelectedIndex = cboEntreVialidadesTipo1.FindStringExact(testVal);
 
 
                             }
                             else
                             {
-                                cboTipoAsentamientoHumano.SelectedIndex = -1;
+                                cboEntreVialidadesTipo1.SelectedIndex = -1;
                             }
                         }
                         else

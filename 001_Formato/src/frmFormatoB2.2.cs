@@ -56,7 +56,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboTipoVialidad.SelectedIndex = -1;
                         }
                     }
                     else
@@ -83,10 +83,10 @@ namespace Formato
 
                 try
                 {
+                    cveVialidad = int.Parse((cboEntreVialidadesTipo2.SelectedItem as ItemCombo).ValueStr.ToString());
                     cveEntidad = int.Parse((cboEntidadFederativa.SelectedItem as ItemCombo).Value.ToString());
                     cveMunicipio = int.Parse((cboMunicipio.SelectedItem as ItemCombo).Value.ToString());
                     cveLocalidad = int.Parse((cboLocalidad.SelectedItem as ItemCombo).Value.ToString());
-                    cveVialidad = int.Parse((cboEntreVialidadesTipo2.SelectedItem as ItemCombo).ValueStr.ToString());
                 }
                 catch
                 {
@@ -127,7 +127,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboEntreVialidadesTipo2.SelectedIndex = -1;
                         }
                     }
                     else
@@ -154,10 +154,10 @@ namespace Formato
 
                 try
                 {
+                    cveVialidad = int.Parse((cboVialidadPosteriorTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                     cveEntidad = int.Parse((cboEntidadFederativa.SelectedItem as ItemCombo).Value.ToString());
                     cveMunicipio = int.Parse((cboMunicipio.SelectedItem as ItemCombo).Value.ToString());
                     cveLocalidad = int.Parse((cboLocalidad.SelectedItem as ItemCombo).Value.ToString());
-                    cveVialidad = int.Parse((cboVialidadPosteriorTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                 }
                 catch
                 {
@@ -198,7 +198,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboVialidadPosteriorTipo1.SelectedIndex = -1;
                         }
                     }
                     else
@@ -240,6 +240,7 @@ namespace Formato
                             else
                             {
                                 cboTipoAsentamientoHumano.SelectedIndex = -1;
+                                return;
                             }
                         }
                     }
@@ -308,6 +309,7 @@ namespace Formato
                 catch
                 {
                     General.ControlExcepciones.Mensaje("Advertencia", "Debe seleccionar Estado, Municipio, Localidad y Tipo de vialidad para seleccionar el nombre de vialidad.");
+                    return;
                 }
                 if (cboNombreAsentamiento.SelectedItem != null)
                 {
@@ -331,7 +333,7 @@ namespace Formato
                         }
                         else
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboNombreAsentamiento.SelectedIndex = -1;
                         }
                     }
                     if (cboTipoVialidad.FindString("ALTA PARA SU VALIDACIÓN...") < 1)

@@ -39,7 +39,7 @@ namespace Formato
                         }
                         else
                         {
-                            this.cboNombreVialidad.SelectedIndex = -1;
+                            this.cboVialidadPosteriorNombre.SelectedIndex = -1;
                         }
                     }
                     else if (nomVialidad == "0")
@@ -129,7 +129,7 @@ namespace Formato
                     }
                     else
                     {
-                        solAgricola.CveTipoAsen = (this.cboTipoAsentamientoHumano.SelectedItem as ItemCombo).Text;
+                        solAgricola.CveTipoAsen = (this.cboTipoAsentamientoHumano.SelectedItem as ItemCombo).ValueStr;
                     }
                     if (this.cboNombreAsentamiento.SelectedItem == null)
                     {
@@ -516,7 +516,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == '-' && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
@@ -542,7 +542,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == '-' && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
@@ -568,7 +568,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == '-' && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
@@ -594,7 +594,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == '-' && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
@@ -620,7 +620,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == '-' && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
@@ -646,7 +646,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == '-' && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
@@ -672,7 +672,7 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == '-' && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && ((this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 ||
                                           (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (this.cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {

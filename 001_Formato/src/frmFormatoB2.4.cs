@@ -14,7 +14,7 @@ namespace Formato
                 e.Handled = false;
             else if (Char.IsControl(e.KeyChar))
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6  ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6  ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                     e.Handled = false;
@@ -28,7 +28,7 @@ namespace Formato
                 e.Handled = false;
             else if (Char.IsControl(e.KeyChar))
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                             ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                             ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -87,7 +87,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -103,7 +103,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -119,7 +119,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -135,7 +135,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -151,7 +151,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -167,7 +167,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -183,7 +183,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -199,7 +199,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -215,7 +215,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                 e.Handled = false;
@@ -231,7 +231,7 @@ namespace Formato
                 e.Handled = false;
             else if (e.KeyChar == ',' || e.KeyChar == '.')
                 e.Handled = false;
-            else if (e.KeyChar == '-' && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 || 
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 || 
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 || 
                                           ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
                     e.Handled = false;
@@ -263,6 +263,7 @@ namespace Formato
         #region "Coordenadas"
         private void grdCoordenas_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (grdCoordenas.CurrentRow == null) return;
             string Latitud = grdCoordenas.CurrentRow.Cells["Latitud"].Value.ToString();
             string[] lat;
             lat = Latitud.Split('_');            

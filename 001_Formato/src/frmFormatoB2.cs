@@ -510,10 +510,10 @@ namespace Formato
                 int tipovial = 0;
                 try
                 {
+                    tipovial = int.Parse((cboEntreVialidadesTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                     Cveestado = int.Parse((cboEntidadFederativa.SelectedItem as ItemCombo).Value.ToString());
                     Cvemunicipio = int.Parse((cboMunicipio.SelectedItem as ItemCombo).Value.ToString());
                     Cvelocalidad = int.Parse((cboLocalidad.SelectedItem as ItemCombo).Value.ToString());
-                    tipovial = int.Parse((cboEntreVialidadesTipo1.SelectedItem as ItemCombo).ValueStr.ToString());
                 }
                 catch { }
 
@@ -547,10 +547,10 @@ namespace Formato
                             cboTipoVialidad.Items.Add(new ItemCombo { ValueStr = valor.ToString(), Text = nuevotipo });
                             cboEntreVialidadesTipo2.Items.Add(new ItemCombo { ValueStr = valor.ToString(), Text = nuevotipo });
                             cboVialidadPosteriorTipo1.Items.Add(new ItemCombo { ValueStr = valor.ToString(), Text = nuevotipo });
-                            cboEntreVialidadesTipo1.SelectedIndex = cboTipoVialidad.FindStringExact(nuevotipo);
+                            cboEntreVialidadesTipo1.SelectedIndex = cboEntreVialidadesTipo1.FindStringExact(nuevotipo);
                         }
                         else
-                            cboTipoAsentamientoHumano.SelectedIndex = -1;
+                            cboEntreVialidadesTipo1.SelectedIndex = -1;
                     }
                     else
                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Formato.Modelo.Clases;
 using Xunit;
@@ -116,6 +117,86 @@ namespace Formato.Tests
                 edicion.Close();
             };
             edicion.DespliegaFormularioParaEdicion(new[] { "GAN", "FAPSON", guardada.MesSolicitud.ToString(), guardada.AnioSolicitud.ToString(), "B-1", "0", "1", guardada.anioContrata.ToString() });
+        }
+
+        [Fact]
+        public void UnaPrimaCobradaVaciaSeReportaSinGuardar()
+        {
+            var forma = Capturar(true);
+            Pantalla.Escribir(forma, "txtPrimasCobradasAseguradoAgr", "");
+            var mensajes = Pantalla.Pulsar(forma, "btnGuardarRegistro_Click");
+            Assert.Contains(mensajes, m => m.Contains("La prima cobrada del asegurado no debe ser 0"));
+            Assert.False(forma.Modificado);
+        }
+
+        // Elige el texto en el combo; cada diálogo de alta que se abra se cancela y se cuenta
+        private static int ElegirCancelandoAltas(frmFormatoB forma, string combo, string texto)
+        {
+            int altas = 0;
+            ComboBox lista = Pantalla.Control<ComboBox>(forma, combo);
+            Pantalla.Cerrando(() => lista.SelectedIndex = lista.FindStringExact(texto), otraForma: f =>
+            {
+                if (f is frmAgregaDato)
+                {
+                    altas++;
+                    f.Close();
+                }
+            });
+            return altas;
+        }
+
+        [Fact]
+        public void CancelarUnAltaDeVialidadOAsentamientoSoloDejaSinElegirSuPropioCombo()
+        {
+            var forma = Capturar(true);
+            const string alta = "ALTA PARA SU VALIDACIÓN...";
+            Assert.Equal(1, ElegirCancelandoAltas(forma, "cboNombreAsentamiento", alta));
+            Assert.Equal(-1, Pantalla.Control<ComboBox>(forma, "cboNombreAsentamiento").SelectedIndex);
+            Pantalla.Elegir(forma, "cboNombreAsentamiento", "PITIC");
+            Pantalla.Elegir(forma, "cboTipoVialidad", "CALLE");
+            Pantalla.Elegir(forma, "cboNombreVialidad", "NINGUNO");
+            var pares = new[] { "cboEntreVialidadesTipo1", "cboEntreVialidadesNombre1", "cboEntreVialidadesTipo2", "cboEntreVialidadesNombre2",
+                                "cboVialidadPosteriorTipo1", "cboVialidadPosteriorNombre", "cboTipoVialidad", "cboNombreVialidad" };
+            for (int i = 0; i < pares.Length; i += 2)
+            {
+                Pantalla.Elegir(forma, pares[i], "CALLE");
+                Assert.Equal(1, ElegirCancelandoAltas(forma, pares[i + 1], alta));
+                Assert.Equal(-1, Pantalla.Control<ComboBox>(forma, pares[i + 1]).SelectedIndex);
+                Assert.Equal(1, ElegirCancelandoAltas(forma, pares[i], alta));
+                Assert.Equal(-1, Pantalla.Control<ComboBox>(forma, pares[i]).SelectedIndex);
+                Assert.Equal("COLONIA", Pantalla.Control<ComboBox>(forma, "cboTipoAsentamientoHumano").Text);
+                Assert.Equal("PITIC", Pantalla.Control<ComboBox>(forma, "cboNombreAsentamiento").Text);
+                if (i < 6) Assert.Equal("NINGUNO", Pantalla.Control<ComboBox>(forma, "cboNombreVialidad").Text);
+            }
+        }
+
+        [Fact]
+        public void SinUbicacionElegidaNoSePideAltaDeUnTipoQueYaExiste()
+        {
+            var forma = new frmFormatoB();
+            Pantalla.Pulsar(forma, "frmFormatoB_Load");
+            foreach (string combo in new[] { "cboEntreVialidadesTipo1", "cboEntreVialidadesTipo2", "cboVialidadPosteriorTipo1" })
+            {
+                Assert.Equal(0, ElegirCancelandoAltas(forma, combo, "CALLE"));
+            }
+            Pantalla.Elegir(forma, "cboTipoAsentamientoHumano", "COLONIA");
+            Assert.Equal(0, ElegirCancelandoAltas(forma, "cboNombreAsentamiento", "ALTA PARA SU VALIDACIÓN..."));
+        }
+
+        [Fact]
+        public void AntesDeElegirEndosoYCoordenadasLaCapturaNoFalla()
+        {
+            var forma = new frmFormatoB();
+            Pantalla.Pulsar(forma, "frmFormatoB_Load");
+            foreach (string manejador in new[] { "txtPrimasEmitidasAseguradoGan_KeyPress", "txtCabezasGan_KeyPress" })
+            {
+                var tecla = new KeyPressEventArgs('-');
+                typeof(frmFormatoB).GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { null, tecla });
+                Assert.True(tecla.Handled, manejador);
+            }
+            typeof(frmFormatoB).GetMethod("grdCoordenas_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(forma, new object[] { null, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            Assert.Equal("", Pantalla.Control<TextBox>(forma, "TxtGradosLatitud").Text);
         }
     }
 }
