@@ -34,6 +34,9 @@ namespace Formato
             grdErrores.Columns.Add("Inciso", "Inciso");
             // Mono: autosize only once the columns are in, or adding one fails
             grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            // Otro archivo u otro ramo se deben validar antes de importarse
+            txtArchivoFormato.TextChanged += (s, a) => btnImportarArchivos.Enabled = false;
+            optAgricola.CheckedChanged += (s, a) => btnImportarArchivos.Enabled = false;
         }
 
         private void btnExaminarArchivo_Click(object sender, EventArgs e)
@@ -666,9 +669,9 @@ namespace Formato
                     objCoordenada.Agregar(_cveCliente, _anio, _poliza, _inciso, i + 1, latitudLong[0], latitudLong[1],_semestre,_pkAgricolaFc);
                     objCoordenada.Guardar();
                 }
-            }catch(Exception)
+            }catch(Exception ex)
             {
-
+                ControlExcepciones.Error("Error", "Error al guardar las coordenadas: " + ex.Message, ex.StackTrace);
             }
         }
 

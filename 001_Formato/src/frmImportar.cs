@@ -37,6 +37,9 @@ namespace Formato
                 grdErrores.Columns.Add(columna, columna);
             }
             grdErrores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            // Otro archivo u otro ramo se deben validar antes de importarse
+            txtArchivoFormato.TextChanged += (s, a) => btnImportarArchivos.Enabled = false;
+            optAgricola.CheckedChanged += (s, a) => btnImportarArchivos.Enabled = false;
         }
 
         private void btnExaminarArchivo_Click(object sender, EventArgs e)

@@ -86,8 +86,9 @@ namespace Formato
                     btnCargarDatos_Click(null, null);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ControlExcepciones.Error("", @"Error al importar: " + ex.Message, ex.StackTrace);
             }
         }
 
@@ -449,8 +450,11 @@ namespace Formato
                     var frmExportarFormatoC = new FrmExportarFc();
                     frmExportarFormatoC.PkCliente = PkCliente;
                     frmExportarFormatoC.CveCliente = CveCliente;
-                    frmExportarFormatoC.semestre = grdPrincipal.SelectedRows[0].Cells[0].Value.ToString();
-                    frmExportarFormatoC.año = grdPrincipal.SelectedRows[0].Cells[1].Value.ToString();
+                    if (grdPrincipal.SelectedRows.Count > 0)
+                    {
+                        frmExportarFormatoC.semestre = grdPrincipal.SelectedRows[0].Cells[0].Value.ToString();
+                        frmExportarFormatoC.año = grdPrincipal.SelectedRows[0].Cells[1].Value.ToString();
+                    }
                     frmExportarFormatoC.ShowDialog();
                     btnCargarDatos_Click(null, null);
                 }
@@ -918,7 +922,7 @@ namespace Formato
                         registro[12] = new Municipio().ObtenerMunicipio(mrow.pkMunicipio).objEstado.NomEstado;
                         registro[13] = new Municipio().ObtenerMunicipio(mrow.pkMunicipio).NomMunicipio;
                         registro[14] = new TipoSeguroAgricola().ObtenerTipoSeguroAgricola(mrow.cveTipoSegAgr).NomSeguro;
-                        registro[15] = mrow.Riesgos == null ? "" : new Riesgo().ObtenerRiesgo(int.Parse(mrow.Riesgos), 1).NomRiesgo;
+                        registro[15] = string.IsNullOrEmpty(mrow.Riesgos) ? "" : new Riesgo().ObtenerRiesgo(int.Parse(mrow.Riesgos), 1).NomRiesgo;
                         registro[16] = mrow.SuperfSinies.ToString();
                         registro[17] = mrow.Indemnizacion.ToString();
                         registro[18] = "";
@@ -1043,7 +1047,7 @@ namespace Formato
                         registro[11] = new Municipio().ObtenerMunicipio(mrow.PkMunicipio).objEstado.NomEstado;
                         registro[12] = new Municipio().ObtenerMunicipio(mrow.PkMunicipio).NomMunicipio;
                         registro[13] = new TipoSeguroGanadero().ObtenerTipoSeguroGanadero(mrow.CveTipoSeguro).NomSeguro;
-                        registro[14] = new Riesgo().ObtenerRiesgo(int.Parse(mrow.Riesgos), 2).NomRiesgo;
+                        registro[14] = string.IsNullOrEmpty(mrow.Riesgos) ? "" : new Riesgo().ObtenerRiesgo(int.Parse(mrow.Riesgos), 2).NomRiesgo;
                         registro[15] = mrow.CabezasSinies.ToString();
                         registro[16] = mrow.UnidadesSinies.ToString();
                         registro[17] = mrow.Indemnizacion.ToString();
@@ -1373,8 +1377,9 @@ namespace Formato
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ControlExcepciones.Error("", @"Error al exportar: " + ex.Message, ex.StackTrace);
             }
         }
 

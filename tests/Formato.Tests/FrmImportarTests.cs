@@ -77,6 +77,20 @@ namespace Formato.Tests
         }
 
         [Fact]
+        public void OtroArchivoUOtroRamoSeValidanAntesDeImportarse()
+        {
+            var forma = Validar(true, LineaAgricola("A-1", "50000"));
+            var importar = Pantalla.Control<Button>(forma, "btnImportarArchivos");
+            Assert.True(importar.Enabled);
+            Pantalla.Control<RadioButton>(forma, "optGanadero").Checked = true;
+            Assert.False(importar.Enabled);
+
+            var otro = Validar(true, LineaAgricola("A-1", "50000"));
+            Pantalla.Escribir(otro, "txtArchivoFormato", Path.Combine(Pantalla.CarpetaNueva(), "FAPSON_MAYO_2024_2.agr"));
+            Assert.False(Pantalla.Control<Button>(otro, "btnImportarArchivos").Enabled);
+        }
+
+        [Fact]
         public void UnArchivoGanaderoValidoSeImporta()
         {
             var forma = Validar(false, LineaGanadero("G-1"));

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Formato.Modelo.Clases;
 using Xunit;
@@ -92,6 +93,50 @@ namespace Formato.Tests
             Assert.StartsWith("FAPSON_", Path.GetFileName(archivo));
             Assert.EndsWith(".agr", archivo);
             Assert.StartsWith("B-1|0|", File.ReadAllLines(archivo)[0]);
+        }
+
+        [Fact]
+        public void LaValidacionDelFormatoBAceptaPagosFraccionadosYTarifasConDecimales()
+        {
+            foreach (bool agricola in new[] { true, false })
+            {
+                var forma = FrmFormatoBTests.Capturar(agricola);
+                string sufijo = agricola ? "Agr" : "Gan";
+                Pantalla.Escribir(forma, "txtNumeroPago" + sufijo + "2", "3");
+                Pantalla.Escribir(forma, "txtPmaRiesgo" + sufijo, "55.7");
+                Pantalla.Escribir(forma, agricola ? "txtGtosAdquisicionAgr" : "txtGtosAdqGan", "14.1");
+                Pantalla.Escribir(forma, "txtGtosOper" + sufijo, "10.1");
+                Pantalla.Escribir(forma, agricola ? "txtGtosExpPolizaAgr" : "txtGtosExpGan", "10.1");
+                Pantalla.Escribir(forma, "txtUtilidad" + sufijo, "10");
+                Pantalla.Pulsar(forma, "btnGuardarRegistro_Click");
+                Assert.True(forma.Modificado);
+
+                var exportar = new frmExportar { PkCliente = "1", CveCliente = "FAPSON" };
+                Pantalla.Pulsar(exportar, "frmExportar_Load");
+                Pantalla.Control<RadioButton>(exportar, agricola ? "optAgricola" : "optGanadero").Checked = true;
+                Pantalla.Control<ComboBox>(exportar, "cmbAño").SelectedIndex = 1;
+                Pantalla.Pulsar(exportar, "btnValidarInformacion_Click");
+                var errores = Pantalla.Control<DataGridView>(exportar, "grdErrores").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+                Assert.Empty(errores.Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
+            }
+        }
+
+        [Fact]
+        public void ElFormatoCConMovimientosSinRegistrosAbreLaExportacion()
+        {
+            var principal = Abrir();
+            Pantalla.Pulsar(principal, "tbaBtnSiniestro_Click");
+            bool exportacion = false;
+            Pantalla.Pulsar(principal, "tbaBtnExportar_Click", otraForma: f =>
+            {
+                if (f is frmSeleccionFormatoC) Pantalla.Pulsar(f, "btnAceptar_Click");
+                if (f is FrmExportarFc)
+                {
+                    exportacion = true;
+                    f.Close();
+                }
+            });
+            Assert.True(exportacion);
         }
 
         [Fact]
