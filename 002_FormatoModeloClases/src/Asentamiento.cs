@@ -32,8 +32,7 @@ namespace Formato.Modelo.Clases
         public int Guardar()
         {
             BasedeDatos.EjecutarComando(string.Format("INSERT INTO ASENTAMIENTO (CveGeoestadistica, NomAsen, CveTipoAsentamiento, Estatus) VALUES ('{0}', '{1}', {2}, {3});",
-                BasedeDatos.EscaparTexto(this.cveGeoestadistica), BasedeDatos.EscaparTexto(this.NomAsen), int.Parse(this.tipoAsentamiento.getCveTipoAsentamiento()), this.estatus));
-            this.cveNomAsen = BasedeDatos.ObtenerValor("SELECT MAX(CveNomAsen) FROM ASENTAMIENTO;");
+                BasedeDatos.EscaparTexto(this.cveGeoestadistica), BasedeDatos.EscaparTexto(this.NomAsen), int.Parse(this.tipoAsentamiento.getCveTipoAsentamiento()), this.estatus), out this.cveNomAsen);
             return int.Parse(this.cveNomAsen);
         }
 

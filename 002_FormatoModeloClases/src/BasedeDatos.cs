@@ -123,6 +123,32 @@ namespace Formato.General
             }
         }
 
+        // Un INSERT y, en la misma conexión, la clave que la base asignó a ese renglón
+        public static int EjecutarComando(string sql, out string clave)
+        {
+            BasedeDatos objConexion = new BasedeDatos();
+            clave = "";
+            try
+            {
+                int regAfec = objConexion.Ejecutar(sql);
+                OleDbDataReader registros = objConexion.GetReader("SELECT @@IDENTITY;");
+                if (registros.Read())
+                {
+                    clave = registros[0].ToString();
+                }
+                return regAfec;
+            }
+            catch (Exception erro)
+            {
+                ControlExcepciones.Error("BasedeDatos.cs EjecutarComando", erro.Message);
+                return 0;
+            }
+            finally
+            {
+                objConexion.CerrarConexion();
+            }
+        }
+
         public static string EscaparTexto(string valor)
         {
             return valor == null ? null : valor.Replace("'", "''");

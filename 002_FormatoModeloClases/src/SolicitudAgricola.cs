@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Formato.General;
 
 namespace Formato.Modelo.Clases
@@ -490,15 +491,15 @@ namespace Formato.Modelo.Clases
             columnas.Add("Riesgos", "'" + BasedeDatos.EscaparTexto(this.Riesgos) + "'");
             columnas.Add("VigenciaAsegIni", "#" + this.VigenciaAsegIni.ToString("yyyy/MM/dd") + "#");
             columnas.Add("VigenciaAsegFin", "#" + this.VigenciaAsegFin.ToString("yyyy/MM/dd") + "#");
-            columnas.Add("SuperficieAseg", this.SuperficieAseg.ToString());
-            columnas.Add("SumaAsegurada", this.SumaAsegurada.ToString());
-            columnas.Add("PrimaCAseg", this.PrimaCAseg.ToString());
-            columnas.Add("PrimaCGobFed", this.PrimaCGobFed.ToString());
-            columnas.Add("TotalCobrado", this.TotalCobrado.ToString());
+            columnas.Add("SuperficieAseg", this.SuperficieAseg.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("SumaAsegurada", this.SumaAsegurada.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("PrimaCAseg", this.PrimaCAseg.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("PrimaCGobFed", this.PrimaCGobFed.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("TotalCobrado", this.TotalCobrado.ToString(CultureInfo.InvariantCulture));
             columnas.Add("NumPagoIni", this.NumPagoIni.ToString());
             columnas.Add("NumPagoFin", this.NumPagoFin.ToString());
             columnas.Add("FecPago", "#" + this.FecPago.ToString("yyyy/MM/dd") + "#");
-            columnas.Add("TipoCambio", this.TipoCambio.ToString());
+            columnas.Add("TipoCambio", this.TipoCambio.ToString(CultureInfo.InvariantCulture));
             columnas.Add("IdPredio", "'" + BasedeDatos.EscaparTexto(this.IdPredio) + "'");
             columnas.Add("CveEnt", "'" + BasedeDatos.EscaparTexto(this.CveEnt) + "'");
             columnas.Add("CveMun", "'" + BasedeDatos.EscaparTexto(this.CveMun) + "'");
@@ -529,11 +530,11 @@ namespace Formato.Modelo.Clases
             columnas.Add("Indigena", "'" + BasedeDatos.EscaparTexto(this.Indigena) + "'");
             columnas.Add("Discapacidad", "'" + BasedeDatos.EscaparTexto(this.Discapacidad) + "'");
             columnas.Add("EstadoCivil", "'" + BasedeDatos.EscaparTexto(this.EstadoCivil) + "'");
-            columnas.Add("PrimaRiesgo", this.PrimaRiesgo.ToString());
-            columnas.Add("GastosAdquisicion", this.GastosAdquisicion.ToString());
-            columnas.Add("GastosOperacionAdmon", this.GastosOperacionAdmon.ToString());
-            columnas.Add("Utilidad", this.Utilidad.ToString());
-            columnas.Add("GastosExpedicionPoliza", this.GastosExpedicionPoliza.ToString());
+            columnas.Add("PrimaRiesgo", this.PrimaRiesgo.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("GastosAdquisicion", this.GastosAdquisicion.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("GastosOperacionAdmon", this.GastosOperacionAdmon.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("Utilidad", this.Utilidad.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("GastosExpedicionPoliza", this.GastosExpedicionPoliza.ToString(CultureInfo.InvariantCulture));
             columnas.Add("Enviado", this.Enviado.ToString());
             return columnas;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Formato.General;
 
 namespace Formato.Modelo.Clases
@@ -169,8 +170,8 @@ namespace Formato.Modelo.Clases
             columnas.Add("pkMunicipio", this.pkMunicipio.ToString());
             columnas.Add("cveTipoSegAgr", this.cveTipoSegAgr.ToString());
             columnas.Add("Riesgos", "'" + BasedeDatos.EscaparTexto(this.Riesgos) + "'");
-            columnas.Add("SuperfSinies", this.SuperfSinies.ToString());
-            columnas.Add("Indemnizacion", this.Indemnizacion.ToString());
+            columnas.Add("SuperfSinies", this.SuperfSinies.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("Indemnizacion", this.Indemnizacion.ToString(CultureInfo.InvariantCulture));
             columnas.Add("enviado", this.enviado.ToString());
             return columnas;
         }
@@ -186,8 +187,9 @@ namespace Formato.Modelo.Clases
                 }
                 return BasedeDatos.EjecutarComando(string.Format("UPDATE SINIESTROAGRICOLA SET {0} WHERE PkAgricolaFc={1};", string.Join(", ", asignaciones.ToArray()), this.pkAgricolaFc));
             }
-            int regAfec = BasedeDatos.EjecutarComando(string.Format("INSERT INTO SINIESTROAGRICOLA ({0}) VALUES ({1});", string.Join(", ", new List<string>(columnas.Keys).ToArray()), string.Join(", ", new List<string>(columnas.Values).ToArray())));
-            this.pkAgricolaFc = int.Parse(BasedeDatos.ObtenerValor("SELECT MAX(PkAgricolaFc) FROM SINIESTROAGRICOLA;"));
+            string clave;
+            int regAfec = BasedeDatos.EjecutarComando(string.Format("INSERT INTO SINIESTROAGRICOLA ({0}) VALUES ({1});", string.Join(", ", new List<string>(columnas.Keys).ToArray()), string.Join(", ", new List<string>(columnas.Values).ToArray())), out clave);
+            this.pkAgricolaFc = int.Parse(clave);
             this.EsNuevo = false;
             return regAfec;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data;
+using System.Globalization;
 using Formato.General;
 
 namespace Formato.Modelo.Clases
@@ -591,7 +592,7 @@ namespace Formato.Modelo.Clases
             {
                 if (this.EsNuevo == true)
                 {
-                    comandoSql = string.Format(@"INSERT INTO SUBMGANADERO
+                    comandoSql = string.Format(CultureInfo.InvariantCulture, @"INSERT INTO SUBMGANADERO
                                         (CveFondo, MesSolicitud, AnioSolicitud, CvePoliza, CveEndoso,
                                          CveTipoEndoso, CveInciso, ApPaterno, ApMaterno,
                                          Nombre, CURP, RFC, CURPSI,
@@ -673,7 +674,7 @@ namespace Formato.Modelo.Clases
                                            Utilidad='{77}', GastosExpedicionPoliza='{78}' 
                                            WHERE 
                                            CveFondo='{61}' AND MesSolicitud={62} AND AnioSolicitud={63} AND CvePoliza='{64}' AND CveTipoEndoso={65} AND CveInciso='{66}' AND anioContrata={67};";
-                    comandoSql = string.Format(comandoSql, 
+                    comandoSql = string.Format(CultureInfo.InvariantCulture, comandoSql, 
                                          EscaparTexto(this.cveFondo), this.mesSolicitud, this.añoSolicitud, EscaparTexto(this.cvePoliza), EscaparTexto(this.cveEndoso),
                                          this.cveTipoEndoso, EscaparTexto(this.cveInciso), EscaparTexto(this.ApPaterno), EscaparTexto(this.ApMaterno), EscaparTexto(this.Nombre),
                                          EscaparTexto(this.CURP), EscaparTexto(this.RFC), this.cveEspecie, this.cveMunicipioAseg, this.cveTipoSegGan,
@@ -874,7 +875,7 @@ namespace Formato.Modelo.Clases
             bool hayRegistros = false;
             try
             {
-                string sql1 = string.Format("SELECT COUNT(CveFondo) as NumeroRegistros FROM SUBMGANADERO WHERE  CveFondo='{0}' AND MesSolicitud={1} AND AnioSolicitud={2} AND CvePoliza='{3}' AND CveTipoEndoso={4} AND CveInciso='{5}' AND anioContrata='{6}';",EscaparTexto(_cveFondo),_mesSolicitud,_añoSolicitud,EscaparTexto(_poliza),int.Parse(_tipoEndoso),EscaparTexto(_inciso),EscaparTexto(_anioContratacion));
+                string sql1 = string.Format("SELECT COUNT(CveFondo) as NumeroRegistros FROM SUBMGANADERO WHERE  CveFondo='{0}' AND MesSolicitud={1} AND AnioSolicitud={2} AND CvePoliza='{3}' AND CveTipoEndoso={4} AND CveInciso='{5}' AND anioContrata={6};",EscaparTexto(_cveFondo),_mesSolicitud,_añoSolicitud,EscaparTexto(_poliza),int.Parse(_tipoEndoso),EscaparTexto(_inciso),int.Parse(_anioContratacion));
                 OleDbDataReader registros = objConexion.GetReader(sql1);
                 while (registros.Read())
                 {
@@ -897,8 +898,9 @@ namespace Formato.Modelo.Clases
                 }
                 return hayRegistros;
             }
-            catch (Exception)
+            catch (Exception erro)
             {
+                ControlExcepciones.Error("SolicitudGanadero.cs EstaRegistrado", erro.Message);
                 return false;
             }
             finally
@@ -1062,8 +1064,9 @@ namespace Formato.Modelo.Clases
                 Tabla.Load(registros);
                 return Tabla;
             }
-            catch (Exception)
+            catch (Exception erro)
             {
+                ControlExcepciones.Error("SolicitudGanadero.cs ObtenerTabla", erro.Message);
                 return null;
             }
             finally

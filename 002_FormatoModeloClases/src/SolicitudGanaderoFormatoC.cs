@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Formato.General;
 
 namespace Formato.Modelo.Clases
@@ -161,9 +162,9 @@ namespace Formato.Modelo.Clases
             columnas.Add("PkMunicipio", this.PkMunicipio.ToString());
             columnas.Add("CveTipoSeguro", this.CveTipoSeguro.ToString());
             columnas.Add("Riesgos", "'" + BasedeDatos.EscaparTexto(this.Riesgos) + "'");
-            columnas.Add("CabezasSinies", this.CabezasSinies.ToString());
-            columnas.Add("UnidadesSinies", this.UnidadesSinies.ToString());
-            columnas.Add("Indemnizacion", this.Indemnizacion.ToString());
+            columnas.Add("CabezasSinies", this.CabezasSinies.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("UnidadesSinies", this.UnidadesSinies.ToString(CultureInfo.InvariantCulture));
+            columnas.Add("Indemnizacion", this.Indemnizacion.ToString(CultureInfo.InvariantCulture));
             columnas.Add("enviado", this.enviado.ToString());
             return columnas;
         }
@@ -179,8 +180,9 @@ namespace Formato.Modelo.Clases
                 }
                 return BasedeDatos.EjecutarComando(string.Format("UPDATE SINIESTROGANADERO SET {0} WHERE PkGanaderoFc={1};", string.Join(", ", asignaciones.ToArray()), this.pkGanaderoFc));
             }
-            int regAfec = BasedeDatos.EjecutarComando(string.Format("INSERT INTO SINIESTROGANADERO ({0}) VALUES ({1});", string.Join(", ", new List<string>(columnas.Keys).ToArray()), string.Join(", ", new List<string>(columnas.Values).ToArray())));
-            this.pkGanaderoFc = int.Parse(BasedeDatos.ObtenerValor("SELECT MAX(PkGanaderoFc) FROM SINIESTROGANADERO;"));
+            string clave;
+            int regAfec = BasedeDatos.EjecutarComando(string.Format("INSERT INTO SINIESTROGANADERO ({0}) VALUES ({1});", string.Join(", ", new List<string>(columnas.Keys).ToArray()), string.Join(", ", new List<string>(columnas.Values).ToArray())), out clave);
+            this.pkGanaderoFc = int.Parse(clave);
             this.EsNuevo = false;
             return regAfec;
         }

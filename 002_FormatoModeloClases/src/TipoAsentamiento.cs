@@ -49,8 +49,7 @@ namespace Formato.Modelo.Clases
 
         public int Guardar()
         {
-            BasedeDatos.EjecutarComando(string.Format("INSERT INTO TIPOASENTAMIENTO (NomTipoAsentamiento, Estatus) VALUES ('{0}', {1});", BasedeDatos.EscaparTexto(this.NomTipoAsentamiento), this.estatus));
-            this.cveTipoAsentamiento = BasedeDatos.ObtenerValor("SELECT MAX(CveTipoAsentamiento) FROM TIPOASENTAMIENTO;");
+            BasedeDatos.EjecutarComando(string.Format("INSERT INTO TIPOASENTAMIENTO (NomTipoAsentamiento, Estatus) VALUES ('{0}', {1});", BasedeDatos.EscaparTexto(this.NomTipoAsentamiento), this.estatus), out this.cveTipoAsentamiento);
             return int.Parse(this.cveTipoAsentamiento);
         }
 

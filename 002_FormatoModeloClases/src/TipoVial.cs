@@ -44,8 +44,7 @@ namespace Formato.Modelo.Clases
 
         public int Guardar()
         {
-            BasedeDatos.EjecutarComando(string.Format("INSERT INTO TIPOVIAL (NomTipoVial, Estatus) VALUES ('{0}', {1});", BasedeDatos.EscaparTexto(this.NomTipoVial), this.estatus));
-            this.cveTipoVial = BasedeDatos.ObtenerValor("SELECT MAX(CveTipoVial) FROM TIPOVIAL;");
+            BasedeDatos.EjecutarComando(string.Format("INSERT INTO TIPOVIAL (NomTipoVial, Estatus) VALUES ('{0}', {1});", BasedeDatos.EscaparTexto(this.NomTipoVial), this.estatus), out this.cveTipoVial);
             return int.Parse(this.cveTipoVial);
         }
 

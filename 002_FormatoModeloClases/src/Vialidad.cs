@@ -44,8 +44,7 @@ namespace Formato.Modelo.Clases
         public string Guardar()
         {
             BasedeDatos.EjecutarComando(string.Format("INSERT INTO VIALIDAD (CveGeoestadistica, NomVial, CveTipoVial, Origen, Estatus) VALUES ('{0}', '{1}', {2}, '{3}', {4});",
-                BasedeDatos.EscaparTexto(this.cveGeoestadistica), BasedeDatos.EscaparTexto(this.NomVial), int.Parse(this.tipoVial.getCveTipoVial()), BasedeDatos.EscaparTexto(this.origen), this.estatus));
-            this.cveNomVial = BasedeDatos.ObtenerValor("SELECT MAX(CveNomVial) FROM VIALIDAD;");
+                BasedeDatos.EscaparTexto(this.cveGeoestadistica), BasedeDatos.EscaparTexto(this.NomVial), int.Parse(this.tipoVial.getCveTipoVial()), BasedeDatos.EscaparTexto(this.origen), this.estatus), out this.cveNomVial);
             return this.cveNomVial;
         }
     }

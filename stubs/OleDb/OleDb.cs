@@ -1,7 +1,8 @@
 // Stand-in for the Access (Jet OLE DB) provider, which Mono does not implement:
 // the System.Data.OleDb types that BasedeDatos calls, handing on to SQLite (Mono.Data.Sqlite).
 // The Access SQL the model classes write is translated only where SQLite differs:
-// "SELECT TOP n ..." becomes "... LIMIT n" and #yyyy/MM/dd# date literals become 'yyyy-MM-dd'.
+// "SELECT TOP n ..." becomes "... LIMIT n", #yyyy/MM/dd# date literals become 'yyyy-MM-dd'
+// and @@IDENTITY (the key the connection's last INSERT was given) becomes last_insert_rowid().
 using System;
 using System.Collections;
 using System.Data;
@@ -75,6 +76,7 @@ namespace System.Data.OleDb
         {
             sql = Regex.Replace(sql, @"#(\d{4})[/-](\d{1,2})[/-](\d{1,2})#", m =>
                 string.Format("'{0}-{1:00}-{2:00}'", m.Groups[1].Value, int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value)));
+            sql = sql.Replace("@@IDENTITY", "last_insert_rowid()");
             Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
             if (top.Success)
             {

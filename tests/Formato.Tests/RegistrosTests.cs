@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Formato.Modelo.Clases;
 using Xunit;
 
@@ -132,6 +134,40 @@ namespace Formato.Tests
             Assert.True(SolicitudGanaderoFormatoC.ExistenRegistros(1, 2024));
             SolicitudGanaderoFormatoC.BorraRegistros();
             Assert.Equal(0, SolicitudGanaderoFormatoC.ObtenerTotalRegistros());
+        }
+
+        [Fact]
+        public void ConComaDecimalLosRegistrosSeGuardanConSusDecimales()
+        {
+            SolicitudGanadero.BorrarRegistros();
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            try
+            {
+                var mensajes = Pantalla.Cerrando(() =>
+                {
+                    NuevaAgricola("A-1");
+                    SolicitudGanaderoTests.Nueva("P-1", 2024);
+                    var agricola = new SolicitudAgricolaFormatoC();
+                    agricola.Agregar();
+                    agricola.Indemnizacion = 5400.75;
+                    agricola.Guardar();
+                    var ganadero = new SolicitudGanaderoFormatoC();
+                    ganadero.Agregar();
+                    ganadero.CabezasSinies = 4.5;
+                    ganadero.Guardar();
+                });
+                Assert.Empty(mensajes);
+                Assert.Equal(12.5, SolicitudAgricola.ObtenerListadoSolicitudAgricola()[0].SuperficieAseg);
+                Assert.Equal(60.5, SolicitudGanadero.ObtenerListadoSolicitudGanadero()[0].PrimaRiesgo);
+                Assert.Equal(5400.75, SolicitudAgricolaFormatoC.ObtenerTotalIndemnizaciones());
+                Assert.Equal(4.5, SolicitudGanaderoFormatoC.ObtenerListadoSolicitudGanaderoFormatoC()[0].CabezasSinies);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+                SolicitudGanadero.BorrarRegistros();
+            }
         }
 
         [Fact]
