@@ -170,9 +170,10 @@ namespace Formato
                             sb.AppendLine();
                         }
 
-                        var file = new StreamWriter(dlGuardar.FileName, false, Encoding.Default);
-                        file.Write(sb.ToString());
-                        file.Close();
+                        using (var file = new StreamWriter(dlGuardar.FileName, false, Encoding.Default))
+                        {
+                            file.Write(sb.ToString());
+                        }
                     }
                     catch (Exception error)
                     {
