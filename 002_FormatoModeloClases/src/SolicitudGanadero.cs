@@ -1066,7 +1066,7 @@ namespace Formato.Modelo.Clases
             }
             catch (Exception erro)
             {
-                ControlExcepciones.Error("SolicitudGanadero.cs ObtenerTabla", erro.Message);
+                ControlExcepciones.Error("SolicitudGanadero.cs ObtenerListadoSolicitudGanaderoTabla", erro.Message);
                 return null;
             }
             finally
