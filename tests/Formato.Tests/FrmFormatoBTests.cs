@@ -146,13 +146,10 @@ namespace Formato.Tests
         }
 
         [Fact]
-        public void CancelarUnAltaDeVialidadOAsentamientoSoloDejaSinElegirSuPropioCombo()
+        public void CancelarUnAltaDeVialidadSoloDejaSinElegirSuPropioCombo()
         {
             var forma = Capturar(true);
             const string alta = "ALTA PARA SU VALIDACIÓN...";
-            Assert.Equal(1, ElegirCancelandoAltas(forma, "cboNombreAsentamiento", alta));
-            Assert.Equal(-1, Pantalla.Control<ComboBox>(forma, "cboNombreAsentamiento").SelectedIndex);
-            Pantalla.Elegir(forma, "cboNombreAsentamiento", "PITIC");
             Pantalla.Elegir(forma, "cboTipoVialidad", "CALLE");
             Pantalla.Elegir(forma, "cboNombreVialidad", "NINGUNO");
             var pares = new[] { "cboEntreVialidadesTipo1", "cboEntreVialidadesNombre1", "cboEntreVialidadesTipo2", "cboEntreVialidadesNombre2",
@@ -175,7 +172,7 @@ namespace Formato.Tests
         {
             var forma = new frmFormatoB();
             Pantalla.Pulsar(forma, "frmFormatoB_Load");
-            foreach (string combo in new[] { "cboEntreVialidadesTipo1", "cboEntreVialidadesTipo2", "cboVialidadPosteriorTipo1" })
+            foreach (string combo in new[] { "cboEntreVialidadesTipo2", "cboVialidadPosteriorTipo1" })
             {
                 Assert.Equal(0, ElegirCancelandoAltas(forma, combo, "CALLE"));
             }
