@@ -191,6 +191,7 @@ namespace Formato
 
         private void ExportarInformacionArchivo()
         {
+            StreamWriter file = null;
             try
             {
                 String linea = "";
@@ -226,7 +227,7 @@ namespace Formato
                         //CREAMOS EL ARCHIVO 
                         FileStream stream = null;
                         stream = new FileStream(archivo + ".gan", FileMode.CreateNew);
-                        var file = new StreamWriter(stream, Encoding.UTF8);
+                        file = new StreamWriter(stream, Encoding.UTF8);
 
                         //RECORREMOS CADA REGISTRO GANADERO
                         foreach (SolicitudGanaderoFormatoC solicitud in SolicitudGanaderoFormatoC.ObtenerListadoSolicitudGanaderoFormatoC()
@@ -297,7 +298,7 @@ namespace Formato
                         //CREAMOS EL ARCHIVO 
                         FileStream stream = null;
                         stream = new FileStream(archivo + ".agr", FileMode.CreateNew);
-                        var file = new StreamWriter(stream, Encoding.UTF8);
+                        file = new StreamWriter(stream, Encoding.UTF8);
 
                         //RECORREMOS CADA REGISTRO AGRICOLA 
                         foreach (
@@ -355,6 +356,7 @@ namespace Formato
             }
             finally
             {
+                if (file != null) file.Close();
                 Cursor = Cursors.Default;
             }
         }

@@ -536,6 +536,7 @@ namespace Formato
         //Importar registros
         private void ImportarRegistrosAgricola()
         {
+            StreamReader file = null;
             try
             {
                 SolicitudAgricolaFormatoC solAgricolaFc;
@@ -591,7 +592,7 @@ namespace Formato
                     }
                 }
 
-                var file = new StreamReader(txtArchivoFormato.Text);           
+                file = new StreamReader(txtArchivoFormato.Text);           
                 numeroRegistros = File.ReadAllLines(txtArchivoFormato.Text).Length;
 
                 while ((linea = file.ReadLine()) != null)
@@ -649,6 +650,7 @@ namespace Formato
             }
             finally
             {
+                if (file != null) file.Close();
                 Cursor = Cursors.Default;
                 panelCarga.Visible = false;
                 lblInformacionRegistros.Text = "";
@@ -889,7 +891,7 @@ namespace Formato
         //Importar registros
         private void ImportarRegistrosGanadero()
         {
-            
+            StreamReader file = null;
             try
             {
                 SolicitudGanaderoFormatoC solfc;
@@ -942,7 +944,7 @@ namespace Formato
 
 
 
-                var file = new StreamReader(txtArchivoFormato.Text);
+                file = new StreamReader(txtArchivoFormato.Text);
                 int numeroRegistros = File.ReadAllLines(txtArchivoFormato.Text).Length;
 
                 while ((linea = file.ReadLine()) != null)
@@ -997,6 +999,7 @@ namespace Formato
             }
             finally
             {
+                if (file != null) file.Close();
                 Cursor = Cursors.Default;
                 panelCarga.Visible = false;
                 lblInformacionRegistros.Text = "";
