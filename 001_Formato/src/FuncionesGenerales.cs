@@ -1332,7 +1332,7 @@ namespace Formato
 
                     if (_tipoEndoso == 1 || _tipoEndoso == 3 || _tipoEndoso == 4 || _tipoEndoso == 5 || _tipoEndoso == 7)
                     {
-                        if (_cabezasAseg != 0 && _unidadesAseg != 0 && _tipoSeguro != 22)
+                        if ((_cabezasAseg != 0 || _unidadesAseg != 0) && _tipoSeguro != 22)
                         {
                             _mensajeError = _mensajeError + "No debe haber un numero de cabezas o unidades aseguradas" + Environment.NewLine;
                             _verdaderoFalso = false;

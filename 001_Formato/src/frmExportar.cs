@@ -131,6 +131,7 @@ namespace Formato
 
         private void ExportarInformacionArchivo(int pAño)
         {
+            StreamWriter escribir = null;
             try
             {
                 string _registro = ""; //registro a exportar
@@ -157,7 +158,6 @@ namespace Formato
                 //Pedimos la ruta donde se guardará el archivo
                 if (exploradorArchivos.ShowDialog() == DialogResult.OK)
                 {
-                    StreamWriter escribir;
                     FileStream Fs;
 
                     if (!optAgricola.Checked)
@@ -682,6 +682,7 @@ namespace Formato
             catch (Exception exp) { ControlExcepciones.Error("Error", exp.ToString()); }
             finally
             {
+                if (escribir != null) escribir.Close();
                 this.Cursor = Cursors.Default;
             }
         }
@@ -1710,7 +1711,7 @@ namespace Formato
                                 AgregarRenglonGridErrores("La clave del municipio no existe", _numeroLinea, _renglon.CveMunicipioAseg.ToString(),  _poliza, _inciso, _endoso);
                                 gNumeroErrores = gNumeroErrores + 1;
                             }
-                            if (_municipio.objEstado.NomEstado.Trim() == "" || _municipio.objEstado.NomEstado.Trim() == null)
+                            if (_municipio.objEstado.NomEstado == null || _municipio.objEstado.NomEstado.Trim() == "")
                             {
                                 AgregarRenglonGridErrores("La clave del estado no existe", _numeroLinea, _renglon.CveEstadoAseg.ToString(), _poliza, _inciso, _endoso);
                                 gNumeroErrores = gNumeroErrores + 1;
@@ -2503,7 +2504,7 @@ namespace Formato
                     }
                     if (_tipoEndoso == 1 || _tipoEndoso == 3 || _tipoEndoso == 4 || _tipoEndoso == 5 || _tipoEndoso == 7)
                     {
-                        if (_cabezasAseg != 0 && _unidadesAseg != 0 && _tipoSeguro != 22)
+                        if ((_cabezasAseg != 0 || _unidadesAseg != 0) && _tipoSeguro != 22)
                         {
                             AgregarRenglonGridErrores("No debe haber un numero de cabezas o unidades aseguradas", _numeroLinea, "Cabezas/Unidades Aseg: " + _cabezasAseg + "/" + _unidadesAseg, _poliza, _inciso, _endoso);
                             gNumeroErrores = gNumeroErrores + 1;
