@@ -881,7 +881,7 @@ namespace Formato
                         registro[61] = mrow.Discapacidad ?? "";
                         registro[62] = mrow.Indigena ?? "";
                         registro[63] = "";
-                        if (mrow.EstadoCivil != "")
+                        if (!string.IsNullOrEmpty(mrow.EstadoCivil))
                         {
                             registro[63] = new EstadoCivil().ObtenerEstadoCivil(int.Parse(mrow.EstadoCivil)).Descripcion;
                         }
@@ -1004,7 +1004,7 @@ namespace Formato
                         registro[63] = mrow.Discapacidad ?? "";
                         registro[64] = mrow.Indigena ?? "";
                         registro[65] = "";
-                        if (mrow.EstadoCivil != "")
+                        if (!string.IsNullOrEmpty(mrow.EstadoCivil))
                         {
                             registro[65] = new EstadoCivil().ObtenerEstadoCivil(int.Parse(mrow.EstadoCivil)).Descripcion;
                         }
