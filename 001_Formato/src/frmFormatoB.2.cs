@@ -69,7 +69,7 @@ namespace Formato
                     else
                     {
                         cboNombreVialidad.Items.Clear();
-                        if (cboNombreVialidad.FindString("NINGUNO") < 1)
+                        if (cboNombreVialidad.FindString("NINGUNO") < 0)
                         {
                             cboNombreVialidad.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                         }
@@ -102,11 +102,11 @@ namespace Formato
                     {
                         cboEntreVialidadesNombre2.Items.Add(new ItemCombo() { ValueStr = item.getCveNomVial(), Text = item.NomVial });
                     }
-                    if (cboEntreVialidadesNombre2.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboEntreVialidadesNombre2.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboEntreVialidadesNombre2.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }
-                    if (cboEntreVialidadesNombre2.FindString("NINGUNO") < 1)
+                    if (cboEntreVialidadesNombre2.FindString("NINGUNO") < 0)
                     {
                         cboEntreVialidadesNombre2.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
@@ -139,7 +139,7 @@ namespace Formato
                     else
                     {
                         cboEntreVialidadesNombre2.Items.Clear();
-                        if (cboEntreVialidadesNombre2.FindString("NINGUNO") < 1)
+                        if (cboEntreVialidadesNombre2.FindString("NINGUNO") < 0)
                         {
                             cboEntreVialidadesNombre2.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                         }
@@ -172,11 +172,11 @@ namespace Formato
                     {
                         cboVialidadPosteriorNombre.Items.Add(new ItemCombo() { ValueStr = item.getCveNomVial(), Text = item.NomVial });
                     }
-                    if (cboVialidadPosteriorNombre.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboVialidadPosteriorNombre.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboVialidadPosteriorNombre.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }
-                    if (cboVialidadPosteriorNombre.FindString("NINGUNO") < 1)
+                    if (cboVialidadPosteriorNombre.FindString("NINGUNO") < 0)
                     {
                         cboVialidadPosteriorNombre.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
@@ -209,7 +209,7 @@ namespace Formato
                     else
                     {
                         cboVialidadPosteriorNombre.Items.Clear();
-                        if (cboVialidadPosteriorNombre.FindString("NINGUNO") < 1)
+                        if (cboVialidadPosteriorNombre.FindString("NINGUNO") < 0)
                         {
                             cboVialidadPosteriorNombre.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                         }
@@ -262,31 +262,31 @@ namespace Formato
                             cboNombreAsentamiento.Items.Add(new ItemCombo() { ValueStr = item.getCveNomAsen(), Text = item.NomAsen });
                         }
                     }
-                    if (cboNombreAsentamiento.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboNombreAsentamiento.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboNombreAsentamiento.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }
-                    if (cboTipoVialidad.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboTipoVialidad.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboTipoVialidad.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }
-                    if (cboNombreAsentamiento.FindString("NINGUNO") < 1)
+                    if (cboNombreAsentamiento.FindString("NINGUNO") < 0)
                     {
                         cboNombreAsentamiento.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
-                    if (cboTipoVialidad.FindString("NINGUNO") < 1)
+                    if (cboTipoVialidad.FindString("NINGUNO") < 0)
                     {
                         cboTipoVialidad.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
-                    if (cboEntreVialidadesTipo1.FindString("NINGUNO") < 1)
+                    if (cboEntreVialidadesTipo1.FindString("NINGUNO") < 0)
                     {
                         cboEntreVialidadesTipo1.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
-                    if (cboEntreVialidadesTipo2.FindString("NINGUNO") < 1)
+                    if (cboEntreVialidadesTipo2.FindString("NINGUNO") < 0)
                     {
                         cboEntreVialidadesTipo2.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
-                    if (cboVialidadPosteriorTipo1.FindString("NINGUNO") < 1)
+                    if (cboVialidadPosteriorTipo1.FindString("NINGUNO") < 0)
                     {
                         cboVialidadPosteriorTipo1.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
@@ -346,11 +346,11 @@ namespace Formato
                         }
                     }
 
-                    if (cboTipoVialidad.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboTipoVialidad.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboTipoVialidad.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }
-                    if (cboTipoVialidad.FindString("NINGUNO") < 1)
+                    if (cboTipoVialidad.FindString("NINGUNO") < 0)
                     {
                         cboTipoVialidad.Items.Add(new ItemCombo() { ValueStr = "-0", Text = "NINGUNO" });
                     }
@@ -401,7 +401,7 @@ namespace Formato
                         ControlExcepciones.Mensaje("Advertencia", "Debe seleccionar Estado, Municipio, Localidad y Tipo de vialidad para agregar un nuevo nombre de vialidad.");
                     }
 
-                    if (cboTipoVialidad.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboTipoVialidad.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboTipoVialidad.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }
@@ -452,7 +452,7 @@ namespace Formato
                         ControlExcepciones.Mensaje("Advertencia", "Debe seleccionar Estado, Municipio, Localidad y Tipo de vialidad para agregar un nuevo nombre de vialidad.");
                     }
 
-                    if (cboEntreVialidadesTipo1.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboEntreVialidadesTipo1.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboEntreVialidadesTipo1.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }
@@ -502,7 +502,7 @@ namespace Formato
                         ControlExcepciones.Mensaje("Advertencia", "Debe seleccionar Estado, Municipio, Localidad y Tipo de vialidad para agregar un nuevo nombre de vialidad.");
                     }
 
-                    if (cboEntreVialidadesTipo2.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboEntreVialidadesTipo2.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         cboEntreVialidadesTipo2.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }

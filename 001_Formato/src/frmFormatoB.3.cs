@@ -56,7 +56,7 @@ namespace Formato
 						ControlExcepciones.Mensaje("Advertencia", "Debe seleccionar Estado, Municipio, Localidad y Tipo de vialidad para agregar un nuevo nombre de vialidad.");
 					}
 
-					if (cboVialidadPosteriorTipo1.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+					if (cboVialidadPosteriorTipo1.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
 					{
 						cboVialidadPosteriorTipo1.Items.Add(new ItemCombo { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
 					}

@@ -46,7 +46,7 @@ namespace Formato
                     {
                         ControlExcepciones.Mensaje("Advertencia", "Debe seleccionar Estado, Municipio, Localidad y Tipo de vialidad para agregar un nuevo nombre de vialidad.");
                     }
-                    if (this.cboVialidadPosteriorTipo1.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (this.cboVialidadPosteriorTipo1.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                     {
                         this.cboVialidadPosteriorTipo1.Items.Add(new ItemCombo() { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
                     }

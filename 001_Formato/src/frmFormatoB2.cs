@@ -525,9 +525,9 @@ namespace Formato
                         cboEntreVialidadesNombre1.Items.Add(new ItemCombo { ValueStr = vialidad.getCveNomVial(), Text = vialidad.NomVial });
                     }
 
-                    if (cboEntreVialidadesNombre1.FindString("ALTA PARA SU VALIDACIÓN...") < 1)
+                    if (cboEntreVialidadesNombre1.FindString("ALTA PARA SU VALIDACIÓN...") < 0)
                         cboEntreVialidadesNombre1.Items.Add(new ItemCombo { ValueStr = "0", Text = "ALTA PARA SU VALIDACIÓN..." });
-                    if (cboEntreVialidadesNombre1.FindString("NINGUNO") < 1)
+                    if (cboEntreVialidadesNombre1.FindString("NINGUNO") < 0)
                         cboEntreVialidadesNombre1.Items.Add(new ItemCombo { ValueStr = "-0", Text = "NINGUNO" });
                 }
                 else if (tipovial == 0 && cboEntreVialidadesTipo1.SelectedItem != null)
@@ -555,7 +555,7 @@ namespace Formato
                     else
                     {
                         cboEntreVialidadesNombre1.Items.Clear();
-                        if (cboEntreVialidadesNombre1.FindString("NINGUNO") < 1)
+                        if (cboEntreVialidadesNombre1.FindString("NINGUNO") < 0)
                             cboEntreVialidadesNombre1.Items.Add(new ItemCombo { ValueStr = "-0", Text = "NINGUNO" });                    
                     }
                 }
