@@ -586,7 +586,6 @@ namespace Formato.Modelo.Clases
         {
             int regAfec = 0;
             string comandoSql = "";
-            string sql = "";
             BasedeDatos objConexion = new BasedeDatos();
             try
             {
@@ -650,8 +649,7 @@ namespace Formato.Modelo.Clases
                     this.primaRiesgo, this.gastosAdquisicion, this.gastosOperacionAdmon,
                     this.utilidad,this.gastosExpedicionPoliza,
                     this.enviado);
-                    sql = comandoSql;
-                    regAfec = objConexion.Insert(sql);
+                    regAfec = objConexion.Insert(comandoSql);
                 }
                 else
                 {
@@ -693,8 +691,7 @@ namespace Formato.Modelo.Clases
                                          this.primaRiesgo, this.gastosAdquisicion, this.gastosOperacionAdmon, 
                                          this.utilidad, this.gastosExpedicionPoliza
                                         );
-                    sql = comandoSql;
-                    regAfec = objConexion.Update(sql);
+                    regAfec = objConexion.Update(comandoSql);
                 }
             }
             catch (Exception erro)
@@ -711,7 +708,7 @@ namespace Formato.Modelo.Clases
         {
             List<SolicitudGanadero> solicitudes = new List<SolicitudGanadero>();
             BasedeDatos objConexion = new BasedeDatos();
-            string comandoSql = string.Format("SELECT * FROM SUBMGANADERO ORDER BY CvePoliza;", string.Empty);
+            string comandoSql = "SELECT * FROM SUBMGANADERO ORDER BY CvePoliza;";
             OleDbDataReader registros = objConexion.GetReader(comandoSql);
             try
             {
@@ -808,10 +805,9 @@ namespace Formato.Modelo.Clases
         {
             try
             {
-                string sql = "";
                 BasedeDatos objConexion = new BasedeDatos();
                 string comandoSql = "DELETE FROM SUBMGANADERO WHERE CveFondo='{0}' AND MesSolicitud={1} AND AnioSolicitud={2} AND CvePoliza='{3}' AND CveTipoEndoso={4} AND CveInciso='{5}' AND anioContrata={6};";
-                sql = string.Format(comandoSql, EscaparTexto(this.CveFondo), this.MesSolicitud, this.AnioSolicitud, EscaparTexto(this.CvePoliza), this.CveTipoEndoso,EscaparTexto(this.CveInciso),this.anioContrata);
+                string sql = string.Format(comandoSql, EscaparTexto(this.CveFondo), this.MesSolicitud, this.AnioSolicitud, EscaparTexto(this.CvePoliza), this.CveTipoEndoso,EscaparTexto(this.CveInciso),this.anioContrata);
                 objConexion.Delete(sql);
                 objConexion.CerrarConexion();
             }
@@ -824,10 +820,8 @@ namespace Formato.Modelo.Clases
         {
             try
             {
-                string sql = "";
                 BasedeDatos objConexion = new BasedeDatos();
-                sql = string.Format("DELETE FROM SUBMGANADERO;",string.Empty);
-                objConexion.Delete(sql);
+                objConexion.Delete("DELETE FROM SUBMGANADERO;");
                 objConexion.CerrarConexion();
             }
             catch (Exception erro)
@@ -842,7 +836,7 @@ namespace Formato.Modelo.Clases
             bool hayRegistros = false;
             try
             {
-                string sql1 = string.Format("SELECT COUNT(CveFondo) as NumeroRegistros FROM SUBMGANADERO;");
+                string sql1 = "SELECT COUNT(CveFondo) as NumeroRegistros FROM SUBMGANADERO;";
                 OleDbDataReader registros = objConexion.GetReader(sql1);
                 while (registros.Read())
                 {
@@ -959,7 +953,7 @@ namespace Formato.Modelo.Clases
             {
 
                 BasedeDatos objConexion = new BasedeDatos();
-                string comandSQL = string.Format("SELECT Sum(PrimaCGobFed) AS Total FROM SUBMGANADERO;");
+                string comandSQL = "SELECT Sum(PrimaCGobFed) AS Total FROM SUBMGANADERO;";
                 OleDbDataReader registros = objConexion.GetReader(comandSQL);
                 double total = 0;
                 if (registros.HasRows)
@@ -992,7 +986,7 @@ namespace Formato.Modelo.Clases
             {
 
                 BasedeDatos objConexion = new BasedeDatos();
-                string comandSQL = string.Format("SELECT Count(CveFondo) AS Total FROM SUBMGANADERO;");
+                string comandSQL = "SELECT Count(CveFondo) AS Total FROM SUBMGANADERO;";
                 OleDbDataReader registros = objConexion.GetReader(comandSQL);
                 int total = 0;
                 if (registros.HasRows)
@@ -1029,7 +1023,7 @@ namespace Formato.Modelo.Clases
                 string comandoSql = string.Empty;
                 if (pAño <= 2019)
 	            {
-		            comandoSql = string.Format("SELECT CveFondo,MesSolicitud,AnioSolicitud,CvePoliza," +
+		            comandoSql = "SELECT CveFondo,MesSolicitud,AnioSolicitud,CvePoliza," +
                                     " CveEndoso,CveTipoEndoso,CveInciso,ApPaterno," +
                                     " ApMaterno,Nombre, ApPaterno_Benef, ApMaterno_Benef, Nombre_Benef, CURP,RFC,CURPSI,"+
                                     " RFCSI,CEDULA32D,CveEspecie,CveFuncion,CveEstado," +
@@ -1043,12 +1037,11 @@ namespace Formato.Modelo.Clases
                                     " NumIntNum,NumIntAlf,CP,CveTipoRef1,"+
                                     " NomRef1,CveTipoRef2,NomRef2,CveTipoRef3,NomRef3,DescrUbic,"+
                                     " Indigena, Discapacidad, EstadoCivil, " +
-                                    " Enviado FROM SUBMGANADERO ORDER BY CvePoliza;"
-                                    , string.Empty);
+                                    " Enviado FROM SUBMGANADERO ORDER BY CvePoliza;";
 	            }
                 if (pAño >= 2020)
 	            {
-		            comandoSql = string.Format("SELECT CveFondo,MesSolicitud,AnioSolicitud,CvePoliza," +
+		            comandoSql = "SELECT CveFondo,MesSolicitud,AnioSolicitud,CvePoliza," +
                                     " CveEndoso,CveTipoEndoso,CveInciso,ApPaterno," +
                                     " ApMaterno,Nombre, ApPaterno_Benef, ApMaterno_Benef, Nombre_Benef, CURP,RFC,CURPSI,"+
                                     " RFCSI,CEDULA32D,CveEspecie,CveFuncion,CveEstado," +
@@ -1063,8 +1056,7 @@ namespace Formato.Modelo.Clases
                                     " NumIntNum,NumIntAlf,CP,CveTipoRef1,"+
                                     " NomRef1,CveTipoRef2,NomRef2,CveTipoRef3,NomRef3,DescrUbic,"+
                                     " Indigena, Discapacidad, EstadoCivil, " +
-                                    " Enviado FROM SUBMGANADERO ORDER BY CvePoliza;"
-                                    , string.Empty);
+                                    " Enviado FROM SUBMGANADERO ORDER BY CvePoliza;";
 	            }
                 OleDbDataReader registros = objConexion.GetReader(comandoSql);
                 Tabla.Load(registros);
