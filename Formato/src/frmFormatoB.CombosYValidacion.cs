@@ -4,9 +4,7 @@ namespace Formato
     using Formato.Modelo.Clases;
     using Microsoft.Win32;
     using System;
-    using System.Data;
     using System.Globalization;
-    using System.Runtime;
     using System.Windows.Forms;
 
     public partial class frmFormatoB : Form
@@ -15,7 +13,7 @@ namespace Formato
         {
             this.cboTipoEndoso.DisplayMember = "Text";
             this.cboTipoEndoso.ValueMember = "Value";
-            foreach (Formato.Modelo.Clases.TipoEndoso endoso in Formato.Modelo.Clases.TipoEndoso.ObtenerListadoTipoEndoso())
+            foreach (TipoEndoso endoso in TipoEndoso.ObtenerListadoTipoEndoso())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.Value = endoso.getCveTipoEndoso();
@@ -24,17 +22,16 @@ namespace Formato
             }
             this.cboEstadoGeneral.DisplayMember = "Text";
             this.cboEstadoGeneral.ValueMember = "Value";
-            foreach (Formato.Modelo.Clases.Estado estado in Formato.Modelo.Clases.Estado.ObtenerListadoEstado())
+            foreach (Estado estado in Estado.ObtenerListadoEstado())
             {
-                Formato.Modelo.Clases.Estado item = estado;
                 ItemCombo combo = new ItemCombo();
-                combo.Value = item.getCveEstado();
-                combo.Text = item.getCveEstado().ToString("00") + "-" + item.NomEstado;
+                combo.Value = estado.getCveEstado();
+                combo.Text = estado.getCveEstado().ToString("00") + "-" + estado.NomEstado;
                 this.cboEstadoGeneral.Items.Add(combo);
             }
             this.cboEstadoCivilPersonaFisica.DisplayMember = "Text";
             this.cboEstadoCivilPersonaFisica.ValueMember = "ValueStr";
-            foreach (Formato.Modelo.Clases.EstadoCivil estadoCivil in Formato.Modelo.Clases.EstadoCivil.ObtenerListadoEstadoCivil())
+            foreach (EstadoCivil estadoCivil in EstadoCivil.ObtenerListadoEstadoCivil())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.ValueStr = estadoCivil.getCveEstadoCivil().ToString();
@@ -56,12 +53,11 @@ namespace Formato
             this.cboActividad.ValueMember = "Value";
             this.cboEntidadFederativa.DisplayMember = "Text";
             this.cboEntidadFederativa.ValueMember = "Value";
-            foreach (Formato.Modelo.Clases.Estado estado in Formato.Modelo.Clases.Estado.ObtenerListadoEstado())
+            foreach (Estado estado in Estado.ObtenerListadoEstado())
             {
-                Formato.Modelo.Clases.Estado item = estado;
                 ItemCombo combo = new ItemCombo();
-                combo.Value = item.getCveEstado();
-                combo.Text = item.getCveEstado().ToString("00") + "-" + item.NomEstado;
+                combo.Value = estado.getCveEstado();
+                combo.Text = estado.getCveEstado().ToString("00") + "-" + estado.NomEstado;
                 this.cboEntidadFederativa.Items.Add(combo);
             }
             this.cboMunicipio.DisplayMember = "Text";
@@ -72,7 +68,7 @@ namespace Formato
             this.cboNombreAsentamiento.ValueMember = "ValueStr";
             this.cboTipoAsentamientoHumano.DisplayMember = "Text";
             this.cboTipoAsentamientoHumano.ValueMember = "ValueStr";
-            foreach (Formato.Modelo.Clases.TipoAsentamiento asentamiento in Formato.Modelo.Clases.TipoAsentamiento.ObtenerListadoTipoAsentamiento())
+            foreach (TipoAsentamiento asentamiento in TipoAsentamiento.ObtenerListadoTipoAsentamiento())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.ValueStr = asentamiento.getCveTipoAsentamiento();
@@ -134,7 +130,7 @@ namespace Formato
             this.cboVialidadPosteriorNombre.ValueMember = "ValueStr";
             this.cboEspecieGan.DisplayMember = "Text";
             this.cboEspecieGan.ValueMember = "Value";
-            foreach (Formato.Modelo.Clases.Especie especie in Formato.Modelo.Clases.Especie.ObtenerListadoEspecie())
+            foreach (Especie especie in Especie.ObtenerListadoEspecie())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.Value = especie.getCveEspecie();
@@ -147,7 +143,7 @@ namespace Formato
             this.cboTipoSeguroAgr.DisplayMember = "Text";
             this.cboTipoSeguroAgr.ValueMember = "Value";
             this.cboTipoSeguroAgr.DropDownWidth = 300;
-            foreach (Formato.Modelo.Clases.TipoSeguroAgricola tipoSeguro in Formato.Modelo.Clases.TipoSeguroAgricola.ObtenerListadoTipoSeguroAgricola())
+            foreach (TipoSeguroAgricola tipoSeguro in TipoSeguroAgricola.ObtenerListadoTipoSeguroAgricola())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.Value = tipoSeguro.getPKTipoSeg();
@@ -157,7 +153,7 @@ namespace Formato
             this.cboTipoSeguroGan.DisplayMember = "Text";
             this.cboTipoSeguroGan.ValueMember = "Value";
             this.cboTipoSeguroGan.DropDownWidth = 320;
-            foreach (Formato.Modelo.Clases.TipoSeguroGanadero tipoSeguro in Formato.Modelo.Clases.TipoSeguroGanadero.ObtenerListadoTipoSeguroGanadero())
+            foreach (TipoSeguroGanadero tipoSeguro in TipoSeguroGanadero.ObtenerListadoTipoSeguroGanadero())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.Value = tipoSeguro.getPKTipoSeg();
@@ -203,7 +199,7 @@ namespace Formato
             }
             this.cboCultivoAgr.DisplayMember = "Text";
             this.cboCultivoAgr.ValueMember = "Value";
-            foreach (Formato.Modelo.Clases.Cultivo cultivo in Formato.Modelo.Clases.Cultivo.ObtenerListadoCultivo())
+            foreach (Cultivo cultivo in Cultivo.ObtenerListadoCultivo())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.Value = cultivo.getCveCultivo();
@@ -212,7 +208,7 @@ namespace Formato
             }
             this.cboTipoCultivoAgr.DisplayMember = "Text";
             this.cboTipoCultivoAgr.ValueMember = "Value";
-            foreach (Formato.Modelo.Clases.TipoCultivo tipoCultivo in Formato.Modelo.Clases.TipoCultivo.ObtenerListadoTipoCultivo())
+            foreach (TipoCultivo tipoCultivo in TipoCultivo.ObtenerListadoTipoCultivo())
             {
                 ItemCombo combo = new ItemCombo();
                 combo.Value = tipoCultivo.getCveTipoCultivo();
@@ -258,257 +254,255 @@ namespace Formato
 
         private bool ValidaDatos()
         {
-            bool flag = true;
-            string text = "";
-            string str2 = "";
+            bool datosCompletos = true;
+            string faltantes = "";
+            string errorValidacion = "";
             if (this.CveCliente == "")
             {
-                flag = false;
-                text = text + "- Debe seleccionar el Asegurador." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Debe seleccionar el Asegurador." + Environment.NewLine;
             }
             if (this.txtPolizaoConstancia.Text.Trim() == "")
             {
-                flag = false;
-                text = text + "- Póliza o Constancia." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Póliza o Constancia." + Environment.NewLine;
             }
             if (this.txtEndoso.Text.Trim() == "")
             {
-                flag = false;
-                text = text + "- Endoso." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Endoso." + Environment.NewLine;
             }
             if (this.cboTipoEndoso.SelectedItem == null)
             {
-                flag = false;
-                text = text + "- Tipo Endoso." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Tipo Endoso." + Environment.NewLine;
             }
             if (this.txtInciso.Text.Trim() == "")
             {
-                flag = false;
-                text = text + "- Inciso." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Inciso." + Environment.NewLine;
             }
             if (this.optPersonaFisica.Checked)
             {
                 if ((this.txtApPaterno.Text.Trim() == "") && (this.txtApMaterno.Text.Trim() == ""))
                 {
-                    flag = false;
-                    text = text + "- Apellido. " + Environment.NewLine;
+                    datosCompletos = false;
+                    faltantes = faltantes + "- Apellido. " + Environment.NewLine;
                 }
             }
             if (this.optPersonaFisica.Checked && (this.txtNombres.Text.Trim() == ""))
             {
-                flag = false;
-                text = text + "- Nombre." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Nombre." + Environment.NewLine;
             }
             if ((this.txtApPaterno_Benef.Text.Trim() == "") && (this.txtApMaterno_Benef.Text.Trim() == ""))
             {
-                flag = false;
-                text = text + "- Apellido del Beneficiario. " + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Apellido del Beneficiario. " + Environment.NewLine;
             }
             if (this.txtNombre_Benef.Text.Trim() == "")
             {
-                flag = false;
-                text = text + "- Nombre del Beneficiario." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Nombre del Beneficiario." + Environment.NewLine;
             }
             if (this.cboEstadoCivilPersonaFisica.SelectedItem == null)
             {
-                flag = false;
-                text = text + "- Estado Civil." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Estado Civil." + Environment.NewLine;
             }
             if ((this.txtNombre_Benef.Text.Trim() != "") && (this.txtCurpPersonaFisica.Text.Trim() == ""))
             {
-                flag = false;
-                text = text + "- CURP." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- CURP." + Environment.NewLine;
             }
-            if ((this.txtNombre_Benef.Text.Trim() != "") && (this.txtCurpPersonaFisica.Text.Length != 0x12))
+            if ((this.txtNombre_Benef.Text.Trim() != "") && (this.txtCurpPersonaFisica.Text.Length != 18))
             {
-                flag = false;
-                text = text + "- La CURP debe contener 18 dígitos." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- La CURP debe contener 18 dígitos." + Environment.NewLine;
             }
             if ((this.txtNombre_Benef.Text.Trim() != "") && (this.txtCurpPersonaFisica.Text != ""))
             {
-                str2 = "";
-                str2 = FuncionesGenerales.ValidaCURPPersonaFisica(this.txtCurpPersonaFisica.Text);
-                if (str2.Trim() != "")
+                errorValidacion = FuncionesGenerales.ValidaCURPPersonaFisica(this.txtCurpPersonaFisica.Text);
+                if (errorValidacion.Trim() != "")
                 {
-                    text = text + str2 + Environment.NewLine;
-                    flag = false;
+                    faltantes = faltantes + errorValidacion + Environment.NewLine;
+                    datosCompletos = false;
                 }
             }
             if ((this.txtNombre_Benef.Text.Trim() != "") && (this.txtRFCPersonaFisica.Text.Trim() == ""))
             {
-                flag = false;
-                text = text + "- Debe capturar el RFC." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Debe capturar el RFC." + Environment.NewLine;
             }
             if ((this.txtNombre_Benef.Text.Trim() != "") && (this.txtRFCPersonaFisica.Text.Length != 13))
             {
-                flag = false;
-                text = text + "- El RFC debe contener 13 caracteres." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- El RFC debe contener 13 caracteres." + Environment.NewLine;
             }
             if ((this.txtNombre_Benef.Text.Trim() != "") && (this.txtRFCPersonaFisica.Text.Trim() != ""))
             {
-                str2 = "";
-                str2 = FuncionesGenerales.ValidaRFCPersonaFisica(this.txtRFCPersonaFisica.Text);
-                if (str2.Trim() != "")
+                errorValidacion = FuncionesGenerales.ValidaRFCPersonaFisica(this.txtRFCPersonaFisica.Text);
+                if (errorValidacion.Trim() != "")
                 {
-                    text = text + str2 + Environment.NewLine;
-                    flag = false;
+                    faltantes = faltantes + errorValidacion + Environment.NewLine;
+                    datosCompletos = false;
                 }
             }
             if (this.optPersonaMoral.Checked && (this.txtRazonSocial.Text.Trim() == ""))
             {
-                flag = false;
-                text = text + "- Razón Social." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Razón Social." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.cboCicloAgr.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Ciclo." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Ciclo." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.cboCultivoAgr.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Cultivo." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Cultivo." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.cboTipoCultivoAgr.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Tpo Cultivo." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Tpo Cultivo." + Environment.NewLine;
             }
             if (this.cboMunicipioGeneral.SelectedItem == null)
             {
-                flag = false;
-                text = text + "- Municipio." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Municipio." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.cboTipoSeguroAgr.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Tipo Seguro." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Tipo Seguro." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.txtRiesgosAgr.Text.Trim() == ""))
             {
-                flag = false;
-                text = text + "- Riesgos." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Riesgos." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.txtVigenciaInicioAgr.Text == "01/01/1900"))
             {
-                flag = false;
-                text = text + "- Fecha de vigencia inicio." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Fecha de vigencia inicio." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.txtVigenciaFinAgr.Text == "01/01/1900"))
             {
-                flag = false;
-                text = text + "- Fecha de vigencia término." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Fecha de vigencia término." + Environment.NewLine;
             }
-            if (this.optAgricola.Checked && (Math.Round((double)(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoAgr.Text == "" ? "0" : this.txtPrimasCobradasAseguradoAgr.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalAgr.Text == "" ? "0" : this.txtPrimasCobradasGobFederalAgr.Text), 2)), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalAgr.Text == "" ? "0" : this.txtPrimasCobradasTotalAgr.Text), 2)))
+            if (this.optAgricola.Checked && (Math.Round(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoAgr.Text == "" ? "0" : this.txtPrimasCobradasAseguradoAgr.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalAgr.Text == "" ? "0" : this.txtPrimasCobradasGobFederalAgr.Text), 2), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalAgr.Text == "" ? "0" : this.txtPrimasCobradasTotalAgr.Text), 2)))
             {
-                flag = false;
-                text = text + "- El total cobrado está incorrecto." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- El total cobrado está incorrecto." + Environment.NewLine;
             }
-            if (this.optGanadero.Checked && (Math.Round((double)(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoGan.Text == "" ? "0" : this.txtPrimasCobradasAseguradoGan.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalGan.Text == "" ? "0" : this.txtPrimasCobradasGobFederalGan.Text), 2)), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalGan.Text == "" ? "0" : this.txtPrimasCobradasTotalGan.Text), 2)))
+            if (this.optGanadero.Checked && (Math.Round(Math.Round(double.Parse(this.txtPrimasCobradasAseguradoGan.Text == "" ? "0" : this.txtPrimasCobradasAseguradoGan.Text), 2) + Math.Round(double.Parse(this.txtPrimasCobradasGobFederalGan.Text == "" ? "0" : this.txtPrimasCobradasGobFederalGan.Text), 2), 2) != Math.Round(double.Parse(this.txtPrimasCobradasTotalGan.Text == "" ? "0" : this.txtPrimasCobradasTotalGan.Text), 2)))
             {
-                flag = false;
-                text = text + "- El total cobrado está incorrecto." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- El total cobrado está incorrecto." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && ((this.txtNumeroPagoAgr1.Text.Trim() == "") || (this.txtNumeroPagoAgr1.Text.Trim() == "0")))
             {
-                flag = false;
-                text = text + "- Número de pago inicial." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Número de pago inicial." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && ((this.txtNumeroPagoAgr2.Text.Trim() == "") || (this.txtNumeroPagoAgr2.Text.Trim() == "0")))
             {
-                flag = false;
-                text = text + "- Número de pago total." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Número de pago total." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.txtFechaPagoAgr.Text == "01/01/1900"))
             {
-                flag = false;
-                text = text + "- Fecha de Pago." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Fecha de Pago." + Environment.NewLine;
             }
             if (this.cboEntidadFederativa.SelectedItem == null)
             {
-                flag = false;
-                text = text + "- Entidad Federativa." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Entidad Federativa." + Environment.NewLine;
             }
             if (this.cboMunicipio.SelectedItem == null)
             {
-                flag = false;
-                text = text + "- Municipio." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Municipio." + Environment.NewLine;
             }
             if (this.cboLocalidad.SelectedItem == null)
             {
-                flag = false;
-                text = text + "- Localidad." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Localidad." + Environment.NewLine;
             }
             if (this.txtCodigoPostal.Text.Trim() == "")
             {
-                flag = false;
-                text = text + "- Código Postal." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Código Postal." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.cboEspecieGan.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Especie." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Especie." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.cboFuncionGan.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Especie." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Especie." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.cboEjercicioGan.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Año de contratación." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Año de contratación." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.txtVigenciaInicioGan.Text == "01/01/1900"))
             {
-                flag = false;
-                text = text + "- Fecha Vigencia Inicio." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Fecha Vigencia Inicio." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.txtVigenciaTerminoGan.Text == "01/01/1900"))
             {
-                flag = false;
-                text = text + "- Fecha Vigencia Término." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Fecha Vigencia Término." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.txtFechaDePagoGan.Text == "01/01/1900"))
             {
-                flag = false;
-                text = text + "- Fecha De Pago." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Fecha De Pago." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.cboTipoSeguroGan.SelectedItem == null))
             {
-                flag = false;
-                text = text + "- Tipo de Seguro." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Tipo de Seguro." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && (this.txtRiesgosGan.Text.Trim() == ""))
             {
-                flag = false;
-                text = text + "- Riesgos." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Riesgos." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && ((this.txtNumeroPagoGan1.Text.Trim() == "") || (this.txtNumeroPagoGan1.Text.Trim() == "0")))
             {
-                flag = false;
-                text = text + "- Pago inicial." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Pago inicial." + Environment.NewLine;
             }
             if (this.optGanadero.Checked && ((this.txtNumeroPagoGan2.Text.Trim() == "") || (this.txtNumeroPagoGan2.Text.Trim() == "0")))
             {
-                flag = false;
-                text = text + "- Cantidad de pagos." + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Cantidad de pagos." + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.grdCoordenas.Rows.Count < 4))
             {
-                flag = false;
-                text = text + "- Deben ser 4 coordenadas " + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- Deben ser 4 coordenadas " + Environment.NewLine;
             }
             if (this.optAgricola.Checked && (this.cboAñoPresup.Text == "2019") && (this.txtTotTarifaAgr.Text != "100"))
             {
-                flag = false;
-                text = text + "- La tarifa es incorrecta, el total debe dar 100 " + Environment.NewLine;
+                datosCompletos = false;
+                faltantes = faltantes + "- La tarifa es incorrecta, el total debe dar 100 " + Environment.NewLine;
             }
-            if (!flag)
+            if (!datosCompletos)
             {
-                ControlExcepciones.Mensaje("Faltan datos", "Para agregar el registro primero debe ingresar los siguientes datos: " + Environment.NewLine + Environment.NewLine + text);
+                ControlExcepciones.Mensaje("Faltan datos", "Para agregar el registro primero debe ingresar los siguientes datos: " + Environment.NewLine + Environment.NewLine + faltantes);
             }
-            return flag;
+            return datosCompletos;
         }
 
         public void DespliegaFormularioParaEdicion(string[] par)
@@ -540,7 +534,7 @@ namespace Formato
                 this.btnGuardarRegistro.Text = "Guardar Cambios";
                 this.CargaDatosFormato(par);
             }
-            base.ShowDialog();
+            this.ShowDialog();
         }
     }
 }
