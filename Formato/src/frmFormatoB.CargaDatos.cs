@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Formato.Modelo;
 using Formato.Modelo.Clases;            
 
 namespace Formato
@@ -11,7 +10,7 @@ namespace Formato
         {
             try
             {
-                var _estado = "";
+                var nomTipoAsentamiento = "";
                 if (par[0] == "AGR")
                 {
                     var objSol = new SolicitudAgricola().ObtenerSolicitudAgricola(par[1], int.Parse(par[2]), int.Parse(par[3]), par[4], int.Parse(par[5]), par[6], par[7]);
@@ -65,10 +64,10 @@ namespace Formato
 
                     if (EsNumerico(objSol.CveTipoAsen))
                     {
-                        _estado = new TipoAsentamiento().ObtenerTipoAsentamiento(objSol.CveTipoAsen).NomTipoAsentamiento;
-                        if (_estado != "" && !cboLocalidad.SelectedIndex.Equals(-1))
+                        nomTipoAsentamiento = new TipoAsentamiento().ObtenerTipoAsentamiento(objSol.CveTipoAsen).NomTipoAsentamiento;
+                        if (nomTipoAsentamiento != "" && !cboLocalidad.SelectedIndex.Equals(-1))
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = cboTipoAsentamientoHumano.FindString(_estado);
+                            cboTipoAsentamientoHumano.SelectedIndex = cboTipoAsentamientoHumano.FindString(nomTipoAsentamiento);
                         }
                     }
                     else
@@ -202,10 +201,10 @@ namespace Formato
                     cboLocalidad.SelectedIndex = cboLocalidad.FindString(int.Parse(objSol.CveLoc).ToString("0000") + "-" + objSol.NomLoc);
                     if (EsNumerico(objSol.CveTipoAsen))
                     {
-                        _estado = new TipoAsentamiento().ObtenerTipoAsentamiento(objSol.CveTipoAsen).NomTipoAsentamiento;
-                        if (_estado != "" && !cboLocalidad.SelectedIndex.Equals(-1))
+                        nomTipoAsentamiento = new TipoAsentamiento().ObtenerTipoAsentamiento(objSol.CveTipoAsen).NomTipoAsentamiento;
+                        if (nomTipoAsentamiento != "" && !cboLocalidad.SelectedIndex.Equals(-1))
                         {
-                            cboTipoAsentamientoHumano.SelectedIndex = cboTipoAsentamientoHumano.FindString(_estado);
+                            cboTipoAsentamientoHumano.SelectedIndex = cboTipoAsentamientoHumano.FindString(nomTipoAsentamiento);
                         }
                     }
                     else
@@ -306,7 +305,7 @@ namespace Formato
             return estCivil;
         }
 
-        private void OcultarControlesPersonasMolaresNoUsados()
+        private void OcultarControlesPersonasMoralesNoUsados()
         {
             lblFechaConstitucion.Visible = false;
             txtFechaConstitucion.Visible = false;
@@ -503,7 +502,7 @@ namespace Formato
             }
         }        
 
-        private void CalculaTotalTarifaAgicola()
+        private void CalculaTotalTarifaAgricola()
         {
             try
             {
@@ -539,9 +538,9 @@ namespace Formato
         {
             try
             {
-                double ddPrimasCobAseg = double.Parse(txtPrimasCobradasAseguradoAgr.Text == "" ? "0" : txtPrimasCobradasAseguradoAgr.Text);
-                double ddPrimasCobGob = double.Parse(txtPrimasCobradasGobFederalAgr.Text == "" ? "0" : txtPrimasCobradasGobFederalAgr.Text);
-                txtPrimasCobradasTotalAgr.Text = (ddPrimasCobAseg + ddPrimasCobGob).ToString();
+                double dPrimasCobAseg = double.Parse(txtPrimasCobradasAseguradoAgr.Text == "" ? "0" : txtPrimasCobradasAseguradoAgr.Text);
+                double dPrimasCobGob = double.Parse(txtPrimasCobradasGobFederalAgr.Text == "" ? "0" : txtPrimasCobradasGobFederalAgr.Text);
+                txtPrimasCobradasTotalAgr.Text = (dPrimasCobAseg + dPrimasCobGob).ToString();
             }
             catch (Exception)
             {
@@ -553,9 +552,9 @@ namespace Formato
         {
             try
             {
-                double ddPrimasCobAseg = double.Parse(txtPrimasCobradasAseguradoGan.Text == "" ? "0" : txtPrimasCobradasAseguradoGan.Text);
-                double ddPrimasCobGob = double.Parse(txtPrimasCobradasGobFederalGan.Text == "" ? "0" : txtPrimasCobradasGobFederalGan.Text);
-                txtPrimasCobradasTotalGan.Text = (ddPrimasCobAseg + ddPrimasCobGob).ToString();
+                double dPrimasCobAseg = double.Parse(txtPrimasCobradasAseguradoGan.Text == "" ? "0" : txtPrimasCobradasAseguradoGan.Text);
+                double dPrimasCobGob = double.Parse(txtPrimasCobradasGobFederalGan.Text == "" ? "0" : txtPrimasCobradasGobFederalGan.Text);
+                txtPrimasCobradasTotalGan.Text = (dPrimasCobAseg + dPrimasCobGob).ToString();
             }
             catch (Exception)
             {
@@ -567,9 +566,9 @@ namespace Formato
         {
             try
             {
-                double ddPrimasEmiAseg = double.Parse(txtPrimasEmitidasAseguradoGan.Text == "" ? "0" : txtPrimasEmitidasAseguradoGan.Text);
-                double ddPrimasEmiGob = double.Parse(txtPrimasEmitidasGobFederalGan.Text == "" ? "0" : txtPrimasEmitidasGobFederalGan.Text);
-                txtPrimasEmitidasTotalGan.Text = (ddPrimasEmiAseg + ddPrimasEmiGob).ToString();
+                double dPrimasEmiAseg = double.Parse(txtPrimasEmitidasAseguradoGan.Text == "" ? "0" : txtPrimasEmitidasAseguradoGan.Text);
+                double dPrimasEmiGob = double.Parse(txtPrimasEmitidasGobFederalGan.Text == "" ? "0" : txtPrimasEmitidasGobFederalGan.Text);
+                txtPrimasEmitidasTotalGan.Text = (dPrimasEmiAseg + dPrimasEmiGob).ToString();
             }
             catch (Exception)
             {

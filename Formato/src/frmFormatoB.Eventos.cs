@@ -87,27 +87,27 @@ namespace Formato
 
         private void txtPmaRiesgoAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
         private void txtGtosAdquisicionAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }                                                     
 
         private void txtGtosOperAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }                                                     
 
         private void txtUtilidadAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
         private void txtGtosExpPolizaAgr_TextChanged_1(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
 

@@ -42,8 +42,8 @@ namespace Formato
 							// Agrega el registro
 							var objVial = new Vialidad();
 							objVial.Agregar(CveEnt.ToString("D2") + CveMun.ToString("D3") + CveLoc.ToString("D4"), nombreVialidad, new TipoVial().ObtenerTipoVial(CveTipoVial), "R", 1);
-							var veialidadID = objVial.Guardar();
-							cboVialidadPosteriorNombre.Items.Add(new ItemCombo { ValueStr = veialidadID.ToString(), Text = nombreVialidad });
+							var vialidadID = objVial.Guardar();
+							cboVialidadPosteriorNombre.Items.Add(new ItemCombo { ValueStr = vialidadID.ToString(), Text = nombreVialidad });
 							cboVialidadPosteriorNombre.SelectedIndex = cboVialidadPosteriorNombre.FindStringExact(nombreVialidad);
 						}
 						else
@@ -590,14 +590,14 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 44 || e.KeyChar == 46) // , .
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
+            else if (e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5
                 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7
                 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8
-                || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+                || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
                 e.Handled = false;
             }
@@ -618,11 +618,11 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 44 || e.KeyChar == 46) // , .
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
                 e.Handled = false;
             }
@@ -643,11 +643,11 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 44 || e.KeyChar == 46) // , .
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
                 e.Handled = false;
             }
@@ -667,11 +667,11 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 44 || e.KeyChar == 46) // , .
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
                 e.Handled = false;
             }
@@ -692,11 +692,11 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 44 || e.KeyChar == 46) // , .
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
                 e.Handled = false;
             }
@@ -717,11 +717,11 @@ namespace Formato
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 44 || e.KeyChar == 46) // , .
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }
-            else if (e.KeyChar == 45 && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15)) // -
+            else if (e.KeyChar == '-' && cboTipoEndoso.SelectedItem != null && ((cboTipoEndoso.SelectedItem as ItemCombo).Value == 5 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 6 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 7 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 8 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 11 || (cboTipoEndoso.SelectedItem as ItemCombo).Value == 15))
             {
                 e.Handled = false;
             }

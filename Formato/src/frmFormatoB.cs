@@ -296,7 +296,7 @@ namespace Formato
             {
                 gbxPersonaFisica.Visible = false;
                 gbxPersonaMoral.Visible = true;
-                OcultarControlesPersonasMolaresNoUsados();
+                OcultarControlesPersonasMoralesNoUsados();
                 pnlPrincipal.VerticalScroll.Value = 0;
                 pnlPrincipal.Refresh();
 
@@ -543,22 +543,22 @@ namespace Formato
                     {
                         if ((cboEntreVialidadesTipo1.SelectedItem as ItemCombo).ValueStr.ToString() != "-0")
                         {
-                            string testVal = "";
+                            string nuevoTipoVial = "";
                             frmAgregaDato datosAgregar = new frmAgregaDato();
-                            testVal = datosAgregar.SolicitaDato("Tipo de vialidad", "Ingrese el nuevo Tipo de vialidad:",
+                            nuevoTipoVial = datosAgregar.SolicitaDato("Tipo de vialidad", "Ingrese el nuevo Tipo de vialidad:",
                                                                                                                   true);
                             if (datosAgregar.ValidaDato == true)
                             {
 
                                 Formato.Modelo.Clases.TipoVial nuevoRegistro = new Formato.Modelo.Clases.TipoVial();
-                                nuevoRegistro.Agregar(0.ToString(), testVal, 1);
+                                nuevoRegistro.Agregar("0", nuevoTipoVial, 1);
                                 int IDVial = nuevoRegistro.Guardar();
                                 //ingresar al registro del ComboBox
-                                cboEntreVialidadesTipo1.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = testVal });
-                                cboTipoVialidad.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = testVal });
-                                cboEntreVialidadesTipo2.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = testVal });
-                                cboVialidadPosteriorTipo1.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = testVal }); 
-                                cboEntreVialidadesTipo1.SelectedIndex = cboEntreVialidadesTipo1.FindStringExact(testVal);
+                                cboEntreVialidadesTipo1.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = nuevoTipoVial });
+                                cboTipoVialidad.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = nuevoTipoVial });
+                                cboEntreVialidadesTipo2.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = nuevoTipoVial });
+                                cboVialidadPosteriorTipo1.Items.Add(new ItemCombo { ValueStr = IDVial.ToString(), Text = nuevoTipoVial }); 
+                                cboEntreVialidadesTipo1.SelectedIndex = cboEntreVialidadesTipo1.FindStringExact(nuevoTipoVial);
 
 
                             }

@@ -5,7 +5,6 @@ namespace Formato
 {
     public partial class frmFormatoB2: Form
     {
-        #region  FormatoB3
         private void label28_Click(object sender, EventArgs e)
         {
         }
@@ -69,31 +68,30 @@ namespace Formato
         private void cboAñoPresup_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
-        #endregion
 
         private void txtPmaRiesgoAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
         private void txtGtosAdquisicionAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
         private void txtGtosOperAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
         private void txtUtilidadAgr_TextChanged(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
         private void txtGtosExpPolizaAgr_TextChanged_1(object sender, EventArgs e)
         {
-            CalculaTotalTarifaAgicola();
+            CalculaTotalTarifaAgricola();
         }
 
         protected override void Dispose(bool disposing)

@@ -286,7 +286,7 @@ namespace Formato
             {
                 gbxPersonaFisica.Visible = false;
                 gbxPersonaMoral.Visible = true;
-                OcultarControlesPersonasMolaresNoUsados();
+                OcultarControlesPersonasMoralesNoUsados();
                 pnlPrincipal.VerticalScroll.Value = 0;
                 pnlPrincipal.Refresh();
                 gbxPersonaMoral.Location = new System.Drawing.Point(12, 188);
