@@ -4,9 +4,6 @@ using Formato.General;
 
 namespace Formato
 {
-    /// <summary>
-    /// F0000002-B.- Vialidades
-    /// </summary>
     public partial class frmFormatoB : Form
     {
         /// <summary>

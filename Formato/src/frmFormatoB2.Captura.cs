@@ -5,10 +5,10 @@ using Formato.General;
 
 namespace Formato
 {
-    public partial class frmFormatoB2 : System.Windows.Forms.Form
+    public partial class frmFormatoB2 : Form
     {
         #region "Eventos generales"
-        private void txtCabezasGan_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtCabezasGan_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -22,7 +22,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtUnidadesGan_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtUnidadesGan_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -35,7 +35,7 @@ namespace Formato
             else
                 e.Handled = true;
         }
-        private void txtNumeroPagoGan1_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtNumeroPagoGan1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -45,7 +45,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtNumeroPagoGan2_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtNumeroPagoGan2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -55,21 +55,11 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtCodigoPostal_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtCodigoPostal_KeyPress(object sender, KeyPressEventArgs e)
         {
         }
 
-        private void txtNumeroPagoAgr1_KeyPress(System.Object sender, KeyPressEventArgs e)
-        {
-            if (Char.IsDigit(e.KeyChar))
-                e.Handled = false;
-            else if (Char.IsControl(e.KeyChar))
-                e.Handled = false;
-            else
-                e.Handled = true;
-        }
-
-        private void txtNumeroPagoAgr2_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtNumeroPagoAgr1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -79,23 +69,17 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtPrimasCobradasAseguradoAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtNumeroPagoAgr2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
             else if (Char.IsControl(e.KeyChar))
                 e.Handled = false;
-            else if (e.KeyChar == ',' || e.KeyChar == '.')
-                e.Handled = false;
-            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
-                                          ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
-                                          ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
-                e.Handled = false;
             else
                 e.Handled = true;
         }
 
-        private void txtPrimasCobradasGobFederalAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtPrimasCobradasAseguradoAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -111,7 +95,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtPrimasCobradasTotalAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtPrimasCobradasGobFederalAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -127,7 +111,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtPrimasEmitidasAseguradoAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtPrimasCobradasTotalAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -143,7 +127,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtPrimasEmitidasGobFederalAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtPrimasEmitidasAseguradoAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -159,7 +143,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtPrimasEmitidasTotalAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtPrimasEmitidasGobFederalAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -175,7 +159,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtTipoCambioAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtPrimasEmitidasTotalAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -191,7 +175,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtSumaAseguradaAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtTipoCambioAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -207,7 +191,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtSuperficieAseguradaAgr_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtSumaAseguradaAgr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -223,7 +207,23 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void txtSumaAseguradaGan_KeyPress(System.Object sender, KeyPressEventArgs e)
+        private void txtSuperficieAseguradaAgr_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (Char.IsDigit(e.KeyChar))
+                e.Handled = false;
+            else if (Char.IsControl(e.KeyChar))
+                e.Handled = false;
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
+                e.Handled = false;
+            else if (e.KeyChar == '-' && this.cboTipoEndoso.SelectedItem != null && (((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 5 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 6 ||
+                                          ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 7 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 8 ||
+                                          ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 11 || ((ItemCombo)this.cboTipoEndoso.SelectedItem).Value == 15))
+                e.Handled = false;
+            else
+                e.Handled = true;
+        }
+
+        private void txtSumaAseguradaGan_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar))
                 e.Handled = false;
@@ -239,7 +239,7 @@ namespace Formato
                 e.Handled = true;
         }
 
-        private void btnCerrar_Click(System.Object sender, System.EventArgs e)
+        private void btnCerrar_Click(object sender, EventArgs e)
         {
             this.Close();
         }
