@@ -153,18 +153,18 @@ namespace Formato
                         sb.AppendLine();
 
                         //RECORREMOS CADA RENGLON DEL GRID DE ERRORES 
-                        for (var channel = 0; channel < grdErrores.Rows.Count; channel++)
+                        for (var fila = 0; fila < grdErrores.Rows.Count; fila++)
                         {
                             //AGREGAMOS CADA CAMPO A LA LINEA 
                             for (var i = 0; i < grdErrores.Columns.Count; i++)
                             {
                                 if (i == grdErrores.Columns.Count - 1)
                                 {
-                                    sb.Append(string.Format("\"{0}\"", grdErrores.Rows[channel].Cells[i].Value));
+                                    sb.Append(string.Format("\"{0}\"", grdErrores.Rows[fila].Cells[i].Value));
                                 }
                                 else
                                 {
-                                    sb.Append(string.Format("\"{0}\";", grdErrores.Rows[channel].Cells[i].Value));
+                                    sb.Append(string.Format("\"{0}\";", grdErrores.Rows[fila].Cells[i].Value));
                                 }
                             }
                             sb.AppendLine();

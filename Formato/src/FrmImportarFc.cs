@@ -339,8 +339,8 @@ namespace Formato
 
         private void ValidarContenidoAgricola(string linea, int numeroLinea)
         {
-            var qlinea = "";
-            var contenidoLinea = "";
+            var poliza = "";
+            var inciso = "";
             try {
                 string[] campos = linea.Split('|');
                 int columna = 0;
@@ -356,8 +356,8 @@ namespace Formato
 
                 for (columna = 0; columna < campos.Length; columna++)
                 {
-                    qlinea = campos[0].ToString().Trim();
-                    contenidoLinea = campos[1].ToString().Trim();
+                    poliza = campos[0].ToString().Trim();
+                    inciso = campos[1].ToString().Trim();
                     #region "Validacion de campos"
                     switch (columna)
                     {
@@ -365,31 +365,31 @@ namespace Formato
                         case 0:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo Póliza viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
-                                qlinea = "";
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo Póliza viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
+                                poliza = "";
                                 gNumeroErrores++;
                             }else
                             {
-                                qlinea = campos[columna].ToString().Trim();
+                                poliza = campos[columna].ToString().Trim();
                             }
                             break;
                         //numero inciso
                         case 1:
                             if (campos[columna].ToString().Trim() == "" )
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo Inciso viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo Inciso viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
-                                contenidoLinea = "";
+                                inciso = "";
                             }else {
                                 if (!FuncionesGenerales.EsNumerico(campos[columna].ToString()))
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El Inciso  no tiene un valor numérico", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El Inciso  no tiene un valor numérico", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
-                                    contenidoLinea = "";
+                                    inciso = "";
                                 }
                                 else
                                 {
-                                    contenidoLinea = campos[columna].ToString();
+                                    inciso = campos[columna].ToString();
                                 }
                             }
                             break;
@@ -397,7 +397,7 @@ namespace Formato
                         case 2:
                             if (campos[2].ToString().Trim() + campos[3].ToString().Trim() + campos[4].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columnas 2, 3 y 4 . El nombre del asegurado viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columnas 2, 3 y 4 . El nombre del asegurado viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             break;
@@ -405,7 +405,7 @@ namespace Formato
                         case 8:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El cultivo  viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El cultivo  viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -413,7 +413,7 @@ namespace Formato
                                 string cultivo = new Cultivo().ObtenerCultivo(short.Parse(campos[columna])).NomCultivo;
                                 if(cultivo == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El cutivo  no existe", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El cutivo  no existe", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -422,7 +422,7 @@ namespace Formato
                         case 9:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de cultivo viene vacia", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de cultivo viene vacia", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -430,7 +430,7 @@ namespace Formato
                                 string tipoCultivo = new TipoCultivo().ObtenerTipoCultivo(short.Parse(campos[columna])).NomTipoCultivo;
                                 if (tipoCultivo == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de cutivo  no existe", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de cutivo  no existe", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -439,7 +439,7 @@ namespace Formato
                         case 10:
                             if (campos[10].ToString() == "" && (campos[11].ToString() == ""))
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado viene vacia", numeroLinea, "", anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado viene vacia", numeroLinea, "", anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -451,7 +451,7 @@ namespace Formato
 
                                 if (municipio.NomMunicipio == "" && municipio.objEstado.NomEstado == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado  no existen", numeroLinea, campos[10].ToString() + "." + campos[11].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado  no existen", numeroLinea, campos[10].ToString() + "." + campos[11].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -460,7 +460,7 @@ namespace Formato
                         case 12:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". EL tipo de seguro viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". EL tipo de seguro viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -468,7 +468,7 @@ namespace Formato
                                 string nombreSeguro = new TipoSeguroAgricola().ObtenerTipoSeguroAgricola(short.Parse(campos[columna])).NomSeguro;
                                 if (nombreSeguro == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El tipo de seguro  no existe", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El tipo de seguro  no existe", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -477,7 +477,7 @@ namespace Formato
                         case 13:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos viene vacia", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos viene vacia", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -488,13 +488,13 @@ namespace Formato
                                     //compara contra los riesgos validos para agricola
                                     if (!new Riesgo().EsValidaListaRiesgos(campos[columna].ToString(), 1))
                                     {
-                                        AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                        AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                         gNumeroErrores++;
                                     }
                                 }
                                 else
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -506,7 +506,7 @@ namespace Formato
                             {
                                 if (!FuncionesGenerales.EsMontoValido(campos[columna].ToString()))
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo de superficie asegurada no es numérico", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo de superficie asegurada no es numérico", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -516,7 +516,7 @@ namespace Formato
                             {
                                 if(Double.Parse(campos[columna].ToString()) == 0)
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La indemnización no puede ser cero", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La indemnización no puede ser cero", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -528,7 +528,7 @@ namespace Formato
             }
             catch (Exception ex)
             {
-                AgregarRenglonGridErrores("Error ", numeroLinea, ex.ToString(), 0, qlinea, contenidoLinea);
+                AgregarRenglonGridErrores("Error ", numeroLinea, ex.ToString(), 0, poliza, inciso);
                 gNumeroErrores++;
             }
         }
@@ -683,7 +683,7 @@ namespace Formato
             
             string[] campos = linea.Split('|');
             int columna = 0, anio = 0;
-            string contenidoLinea = "", qlinea = "", nombreSeguro = "";
+            string inciso = "", poliza = "", nombreSeguro = "";
 
             try
             {
@@ -698,8 +698,8 @@ namespace Formato
 
                 for (columna = 0; columna < campos.Length; columna++)
                 {
-                    qlinea = campos[0].ToString().Trim();
-                    contenidoLinea = campos[1].ToString().Trim();
+                    poliza = campos[0].ToString().Trim();
+                    inciso = campos[1].ToString().Trim();
 
                     switch (columna)
                     {
@@ -707,30 +707,30 @@ namespace Formato
                         case 0:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo poliza viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo poliza viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }else
                             {
-                                qlinea = campos[columna].ToString().Trim();
+                                poliza = campos[columna].ToString().Trim();
                             }
                             break;
                         //numero inciso
                         case 1:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo Inciso viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El campo Inciso viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
-                                contenidoLinea = "";
+                                inciso = "";
                             }else {
                                 if (!FuncionesGenerales.EsNumerico(campos[columna].ToString()))
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El Inciso  no tiene un valor numérico", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El Inciso  no tiene un valor numérico", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
-                                    contenidoLinea = "";
+                                    inciso = "";
                                 }
                                 else
                                 {
-                                    contenidoLinea = campos[columna].ToString();
+                                    inciso = campos[columna].ToString();
                                 }
                             }
                             break;
@@ -738,7 +738,7 @@ namespace Formato
                         case 2:
                             if (campos[2].ToString().Trim() + campos[3].ToString().Trim() + campos[4].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columnas 2, 3 y 4 . El nombre del asegurado viene vacio", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columnas 2, 3 y 4 . El nombre del asegurado viene vacio", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             break;
@@ -746,7 +746,7 @@ namespace Formato
                         case 7:
                             if (campos[columna].ToString() == "" || campos[columna].ToString() == "0")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la especie viene vacia", numeroLinea, "", anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la especie viene vacia", numeroLinea, "", anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -756,7 +756,7 @@ namespace Formato
 
                                 if (especie.NomEspecie == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la especie  no existe", numeroLinea, "", anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la especie  no existe", numeroLinea, "", anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -766,7 +766,7 @@ namespace Formato
                         case 8:
                             if (campos[columna].ToString() == "" || campos[columna].ToString() == "0")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la función viene vacia", numeroLinea, "", anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la función viene vacia", numeroLinea, "", anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -776,7 +776,7 @@ namespace Formato
 
                                 if (funcion.NomFuncion == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la función  no existe", numeroLinea,"", anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave de la función  no existe", numeroLinea,"", anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -787,7 +787,7 @@ namespace Formato
                             //Municipio
                             if (campos[9].ToString() == "" && (campos[10].ToString() == ""))
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado viene vacia", numeroLinea, "", anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado viene vacia", numeroLinea, "", anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -797,7 +797,7 @@ namespace Formato
 
                                 if (municipio.NomMunicipio =="" && municipio.objEstado.NomEstado == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado  no existe", numeroLinea, campos[9].ToString()  + "." + campos[10].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del municipio o del estado  no existe", numeroLinea, campos[9].ToString()  + "." + campos[10].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -807,7 +807,7 @@ namespace Formato
                         case 11:
                             if (campos[columna].ToString() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de seguro o productoviene vacia", numeroLinea, "", anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de seguro o productoviene vacia", numeroLinea, "", anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -815,7 +815,7 @@ namespace Formato
                                 nombreSeguro = new TipoSeguroGanadero().ObtenerTipoSeguroGanadero(short.Parse(campos[columna])).NomSeguro;
                                 if (nombreSeguro == "")
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de seguro o producto  no existe", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La clave del tipo de seguro o producto  no existe", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -824,7 +824,7 @@ namespace Formato
                         case 12:
                             if (campos[columna].ToString().Trim() == "")
                             {
-                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos viene vacia", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos viene vacia", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                 gNumeroErrores++;
                             }
                             else
@@ -835,13 +835,13 @@ namespace Formato
                                     //compara contra los riesgos validos para ganadero
                                     if (!new Riesgo().EsValidaListaRiesgos(campos[columna].ToString(), 2))
                                     {
-                                        AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                        AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                         gNumeroErrores++;
                                     }
                                 }
                                 else
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La lista de riesgos tiene valores inválidos", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -853,7 +853,7 @@ namespace Formato
                             {
                                 if (!FuncionesGenerales.EsMontoValido(campos[columna].ToString()))
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El valor del campo cabezas no es numérico", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El valor del campo cabezas no es numérico", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -863,7 +863,7 @@ namespace Formato
                             {
                                 if (!FuncionesGenerales.EsMontoValido(campos[columna].ToString()))
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El valor del campo unidades aseguradas no es numérico", numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". El valor del campo unidades aseguradas no es numérico", numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -873,7 +873,7 @@ namespace Formato
                             {
                                 if (Double.Parse(campos[columna].ToString()) == 0)
                                 {
-                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La Indemnizacion no puede ser cero. Constancia " +  campos[0].ToString(), numeroLinea, campos[columna].ToString(), anio, qlinea, contenidoLinea);
+                                    AgregarRenglonGridErrores("Columna " + (columna + 1) + ". La Indemnizacion no puede ser cero. Constancia " +  campos[0].ToString(), numeroLinea, campos[columna].ToString(), anio, poliza, inciso);
                                     gNumeroErrores++;
                                 }
                             }
@@ -883,7 +883,7 @@ namespace Formato
             }
             catch (Exception ex)
             {
-                AgregarRenglonGridErrores("ErrorLinea " + numeroLinea + ".COLUMNA " + columna + ". Detalle" + ex.ToString(), numeroLinea, "", anio, qlinea, contenidoLinea);
+                AgregarRenglonGridErrores("ErrorLinea " + numeroLinea + ".COLUMNA " + columna + ". Detalle" + ex.ToString(), numeroLinea, "", anio, poliza, inciso);
                 gNumeroErrores++;
             }
         }

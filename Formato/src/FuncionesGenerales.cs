@@ -527,7 +527,7 @@ namespace Formato
             )
         {
             string _mensajeError = "";
-            bool _verdaderoFalso = true;
+            bool _cumpleReglas = true;
             try
             {
                 #region Reglas Negocio
@@ -540,14 +540,14 @@ namespace Formato
                         if (_superficieAsegurado > 0)
                         {
                             _mensajeError = _mensajeError + "La superficie asegurada debe ser negativa" + Environment.NewLine;
-                            _verdaderoFalso = false;
+                            _cumpleReglas = false;
                         }
                         if (_tipoEndoso != 7 && _tipoEndoso != 8)
                         {
                             if (_sumaAsegurada > 0)
                             {
                                 _mensajeError = _mensajeError + "La suma asegurada debe ser negativa" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
 
@@ -556,12 +556,12 @@ namespace Formato
                             if (_primaCobAsegurado > 0)
                             {
                                 _mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser negativa" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                             else if (_primaCobAsegurado == 0)
                             {
                                 _mensajeError = _mensajeError + "La prima cobrada del asegurado no debe ser 0" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         else
@@ -571,12 +571,12 @@ namespace Formato
                                 if (_primaCobAsegurado > 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser negativa" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                                 else if (_primaCobAsegurado == 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima cobrada del asegurado no debe ser 0" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -585,7 +585,7 @@ namespace Formato
                             if (_primaCobGobFed > 0)
                             {
                                 _mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser negativa" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         else
@@ -595,7 +595,7 @@ namespace Formato
                                 if (_primaCobGobFed > 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser negativa" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -604,12 +604,12 @@ namespace Formato
                             if (_totalCobrado > 0)
                             {
                                 _mensajeError = _mensajeError + "El monto total cobrado debe ser negativo" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                             else if (_totalCobrado == 0)
                             {
                                 _mensajeError = _mensajeError + "El monto total cobrado no debe ser 0" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         else
@@ -619,12 +619,12 @@ namespace Formato
                                 if (_totalCobrado > 0)
                                 {
                                     _mensajeError = _mensajeError + "El monto total cobrado debe ser negativo" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                                 else if (_totalCobrado == 0)
                                 {
                                     _mensajeError = _mensajeError + "El monto total cobrado no debe ser 0" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -641,14 +641,14 @@ namespace Formato
                         if (_superficieAsegurado < 0)
                         {
                             _mensajeError = _mensajeError + "La superficie asegurada debe ser positiva " + Environment.NewLine;
-                            _verdaderoFalso = false;
+                            _cumpleReglas = false;
                         }
                         if ((_tipoEndoso == 0 || _tipoEndoso == 10) && _numPagoIni > 1)
                         {
                             if (_superficieAsegurado > 0)
                             {
                                 _mensajeError = _mensajeError + "La superficie asegurada debe ser Cero " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         if ((_tipoEndoso != 0 || _tipoEndoso != 10) && _numPagoIni == 1 && _tipoEndoso != 3 && _tipoEndoso != 4)
@@ -656,7 +656,7 @@ namespace Formato
                             if (_sumaAsegurada < 0)
                             {
                                 _mensajeError = _mensajeError + "La suma asegurada debe ser positiva " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         if ((_tipoEndoso == 0 || _tipoEndoso == 10) && _numPagoIni > 1)
@@ -664,7 +664,7 @@ namespace Formato
                             if (_sumaAsegurada > 0)
                             {
                                 _mensajeError = _mensajeError + "La suma asegurada debe ser Cero " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
 
@@ -673,12 +673,12 @@ namespace Formato
                             if (_primaCobAsegurado < 0)
                             {
                                 _mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser positiva " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                             else if (_primaCobAsegurado == 0)
                             {
                                 _mensajeError = _mensajeError + "La prima cobrada del asegurado no debe ser 0" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         else
@@ -688,12 +688,12 @@ namespace Formato
                                 if (_primaCobAsegurado < 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser positiva" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                                 else if (_primaCobAsegurado == 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima cobrada del asegurado no debe ser 0" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -703,7 +703,7 @@ namespace Formato
                             if (_primaCobGobFed < 0)
                             {
                                 _mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser positiva " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         else
@@ -713,7 +713,7 @@ namespace Formato
                                 if (_primaCobGobFed < 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser positiva " + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -722,12 +722,12 @@ namespace Formato
                             if (_totalCobrado < 0)
                             {
                                 _mensajeError = _mensajeError + "El monto total cobrado debe ser positivo " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                             else if (_totalCobrado == 0)
                             {
                                 _mensajeError = _mensajeError + "El monto total cobrado no debe ser 0 " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         else
@@ -737,12 +737,12 @@ namespace Formato
                                 if (_totalCobrado < 0)
                                 {
                                     _mensajeError = _mensajeError + "El monto total cobrado debe ser positivo" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                                 else if (_totalCobrado == 0)
                                 {
                                     _mensajeError = _mensajeError + "El monto total cobrado no debe ser 0 " + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -753,7 +753,7 @@ namespace Formato
                             {
                                 _mensajeError = _mensajeError + "Un pago fraccionado solo es valido para una poliza inicial o de rehabilitación " +
                                                                 " (Pago " + _numPagoIni + "/" + _numPagoFin + ")" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
 
@@ -765,7 +765,7 @@ namespace Formato
                                 if (_sumaAsegurada == 0)
                                 {
                                     _mensajeError = _mensajeError + "Debe haber una suma asegurada " + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -776,7 +776,7 @@ namespace Formato
                             if (!(_sumaAsegurada == 0))
                             {
                                 _mensajeError = _mensajeError + "No debe haber una suma asegurada " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
 
@@ -787,7 +787,7 @@ namespace Formato
                                 if (_superficieAsegurado == 0)
                                 {
                                     _mensajeError = _mensajeError + "Debe haber una superficie asegurada " + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -798,7 +798,7 @@ namespace Formato
                             if (!(_superficieAsegurado == 0))
                             {
                                 _mensajeError = _mensajeError + "No debe haber una Superficie Asegurada " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                     }
@@ -807,19 +807,19 @@ namespace Formato
                 else
                 {
                     _mensajeError = _mensajeError + "No se pudieron aplicar las reglas de validación por que no existe el tipo de endoso" + Environment.NewLine;
-                    _verdaderoFalso = false;
+                    _cumpleReglas = false;
                 }
 
-                if (!_verdaderoFalso)
+                if (!_cumpleReglas)
                 {
                     Formato.General.ControlExcepciones.Mensaje("Faltan datos",
                         "Para agregar el registro primero debe ingresar los siguientes datos: " + Environment.NewLine + Environment.NewLine + _mensajeError
                     );
-                    _verdaderoFalso = false;
+                    _cumpleReglas = false;
                 }
 
                 #endregion
-                return _verdaderoFalso;
+                return _cumpleReglas;
             }
             catch (Exception _ex)
             {
@@ -855,7 +855,7 @@ namespace Formato
             try
             {
                 string _mensajeError = "";
-                bool _verdaderoFalso = true;
+                bool _cumpleReglas = true;
                 #region Reglas Negocio
                 if (_tipoEndoso >= 0)
                 {
@@ -866,20 +866,20 @@ namespace Formato
                         if (_cabezasAseg > 0 || _unidadesAseg > 0)
                         {
                             _mensajeError = _mensajeError + "Las cabezas o unidades aseguradas deben ser negativas" + Environment.NewLine;
-                            _verdaderoFalso = false;
+                            _cumpleReglas = false;
                         }
 						if (_tipoEndoso == 6 || _tipoEndoso == 11)
 						{
 							if (_cabezasAseg < 0 && _unidadesAseg < 0 && _tipoSeguro != 22)
 							{
 								_mensajeError = _mensajeError + "Las Cabezas o Unidades aseguradas deben ser Cero" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
                         if (_sumaAsegurada > 0)
                         {
                             _mensajeError = _mensajeError + "La suma asegurada debe ser negativa para endosos de disminucion o cancelación" + Environment.NewLine;
-                            _verdaderoFalso = false;
+                            _cumpleReglas = false;
                         }
 
                         if (_tipoEndoso != 7)
@@ -887,12 +887,12 @@ namespace Formato
                             if (_primaEmiAsegurado > 0)
                             {
                                 _mensajeError = _mensajeError + "La prima emitida del asegurado debe ser negativa" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                             else if (_primaEmiAsegurado == 0)
                             {
                                 _mensajeError = _mensajeError + "La prima emitida del asegurado no debe ser 0" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         else
@@ -902,12 +902,12 @@ namespace Formato
                                 if (_primaEmiAsegurado > 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima emitida del asegurado debe ser negativa" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                                 else if (_primaEmiAsegurado == 0)
                                 {
                                     _mensajeError = _mensajeError + "La prima emitida del asegurado no debe ser 0" + Environment.NewLine;
-                                    _verdaderoFalso = false;
+                                    _cumpleReglas = false;
                                 }
                             }
                         }
@@ -917,7 +917,7 @@ namespace Formato
 							if (_primaEmiGobFed > 0)
 							{
 								_mensajeError = _mensajeError + "La prima emitida del Gobierno Federal debe ser negativa" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							else
 							{
@@ -930,7 +930,7 @@ namespace Formato
 								if (_primaEmiGobFed > 0)
 								{
 									_mensajeError = _mensajeError + "La prima emitida del Gobierno Federal debe ser negativa" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 								else
 								{
@@ -942,7 +942,7 @@ namespace Formato
 							if (_primaCobAsegurado > 0)
 							{
 								_mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser negativa" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							else
 							{
@@ -955,7 +955,7 @@ namespace Formato
 								if (_primaCobAsegurado > 0)
 								{
 									_mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser negativa" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 								else
 								{
@@ -967,7 +967,7 @@ namespace Formato
 							if (_primaCobGobFed > 0)
 							{
 								_mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser negativa" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
 						else
@@ -977,7 +977,7 @@ namespace Formato
 								if (_primaCobGobFed > 0)
 								{
 									_mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser negativa" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 							}
 						}
@@ -986,12 +986,12 @@ namespace Formato
 							if (_totalEmitido > 0)
 							{
 								_mensajeError = _mensajeError + "El monto total emitido debe ser negativo" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							else if (_totalEmitido == 0)
 							{
 								_mensajeError = _mensajeError + "El monto total emitido debe ser negativo" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
 						else
@@ -1001,12 +1001,12 @@ namespace Formato
 								if (_totalEmitido > 0)
 								{
 									_mensajeError = _mensajeError + "El monto total emitido debe ser negativo" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 								else if (_totalEmitido == 0)
 								{
 									_mensajeError = _mensajeError + "El monto total emitido debe ser negativo" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 							}
 						}
@@ -1016,12 +1016,12 @@ namespace Formato
 							if (_totalCobrado > 0)
 							{
 								_mensajeError = _mensajeError + "El monto total cobrado debe ser negativo" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							else if (_totalCobrado == 0)
 							{
 								_mensajeError = _mensajeError + "El monto total cobrado no debe ser 0" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
 						else
@@ -1031,12 +1031,12 @@ namespace Formato
 								if (_totalCobrado > 0)
 								{
 									_mensajeError = _mensajeError + "El monto total cobrado debe ser negativo" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 								else if (_totalCobrado == 0)
 								{
 									_mensajeError = _mensajeError + "El monto total cobrado no debe ser 0" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 							}
 						}
@@ -1053,14 +1053,14 @@ namespace Formato
                         if (_cabezasAseg < 0 || _unidadesAseg < 0)
                         {
                             _mensajeError = _mensajeError + "Las cabezas o uniddes aseguradas debe ser positiva" + Environment.NewLine;
-                            _verdaderoFalso = false;
+                            _cumpleReglas = false;
                         }
                         if ((_tipoEndoso == 0 || _tipoEndoso == 10 || _tipoEndoso == 2) && _numPagoIni == 1)
                         {
                             if (_cabezasAseg > 0 && _unidadesAseg > 0 && _tipoSeguro != 22)
                             {
                                 _mensajeError = _mensajeError + "Las Cabezas o Unidades aseguradas deben ser Cero" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         if ((_tipoEndoso == 0 || _tipoEndoso == 10) && _numPagoIni > 1)
@@ -1068,7 +1068,7 @@ namespace Formato
                             if (_cabezasAseg > 0 || _unidadesAseg > 0)
                             {
                                 _mensajeError = _mensajeError + "Las Cabezas o Unidades aseguradas deben ser Cero" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         if ((_tipoEndoso != 0 || _tipoEndoso != 10) && _numPagoIni == 1 && _tipoEndoso != 3 && _tipoEndoso != 4)
@@ -1076,7 +1076,7 @@ namespace Formato
                             if (_sumaAsegurada < 0)
                             {
                                 _mensajeError = _mensajeError + "La suma asegurada debe ser positiva" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                         if ((_tipoEndoso == 0 || _tipoEndoso == 10) && _numPagoIni > 1)
@@ -1084,7 +1084,7 @@ namespace Formato
                             if (_sumaAsegurada > 0)
                             {
                                 _mensajeError = _mensajeError + "La suma asegurada debe ser Cero" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
 
@@ -1097,12 +1097,12 @@ namespace Formato
 									if (_primaEmiAsegurado < 0)
 									{
 										_mensajeError = _mensajeError + "La prima emitida del asegurado debe ser positiva" + Environment.NewLine;
-										_verdaderoFalso = false;
+										_cumpleReglas = false;
 									}
 									else if (_primaEmiAsegurado == 0)
 									{
 										_mensajeError = _mensajeError + "La prima emitida del asegurado no debe ser 0" + Environment.NewLine;
-										_verdaderoFalso = false;
+										_cumpleReglas = false;
 									}
 								}
 								else
@@ -1112,12 +1112,12 @@ namespace Formato
 										if (_primaEmiAsegurado < 0)
 										{
 											_mensajeError = _mensajeError + "La prima emitida del asegurado debe ser positiva" + Environment.NewLine;
-											_verdaderoFalso = false;
+											_cumpleReglas = false;
 										}
 										else if (_primaEmiAsegurado == 0)
 										{
 											_mensajeError = _mensajeError + "La prima emitida del asegurado no debe ser 0" + Environment.NewLine;
-											_verdaderoFalso = false;
+											_cumpleReglas = false;
 										}
 									}
 								}
@@ -1128,7 +1128,7 @@ namespace Formato
                             if (_primaEmiAsegurado > 0)
                             {
                                 _mensajeError = _mensajeError + "La Prima Emitida del Asegurado debe ser Cero" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
 
@@ -1141,7 +1141,7 @@ namespace Formato
 									if (_primaEmiGobFed < 0)
 									{
 										_mensajeError = _mensajeError + "La prima emitida del Gobierno Federal debe ser positiva" + Environment.NewLine;
-										_verdaderoFalso = false;
+										_cumpleReglas = false;
 									}
 								}
 								else
@@ -1151,7 +1151,7 @@ namespace Formato
 										if (_primaEmiGobFed < 0)
 										{
 											_mensajeError = _mensajeError + "La prima emitida del Gobierno Federal debe ser positiva" + Environment.NewLine;
-											_verdaderoFalso = false;
+											_cumpleReglas = false;
 										}
 									}
 								}
@@ -1162,7 +1162,7 @@ namespace Formato
                             if (_primaEmiGobFed > 0)
                             {
                                 _mensajeError = _mensajeError + "La prima emitida del Gobierno Federal debe ser Cero" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
 
@@ -1171,12 +1171,12 @@ namespace Formato
 							if (_primaCobAsegurado < 0)
 							{
 								_mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser positiva " + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							else if (_primaCobAsegurado == 0)
 							{
 								_mensajeError = _mensajeError + "La prima cobrada del asegurado no debe ser 0" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
 						else
@@ -1186,12 +1186,12 @@ namespace Formato
 								if (_primaCobAsegurado < 0)
 								{
 									_mensajeError = _mensajeError + "La prima cobrada del asegurado debe ser positiva" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 								else if (_primaCobAsegurado == 0)
 								{
 									_mensajeError = _mensajeError + "La prima cobrada del asegurado no debe ser 0" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 							}
 						}
@@ -1201,7 +1201,7 @@ namespace Formato
 							if (_primaCobGobFed < 0)
 							{
 								_mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser positiva " + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
 						else
@@ -1211,7 +1211,7 @@ namespace Formato
 								if (_primaCobGobFed < 0)
 								{
 									_mensajeError = _mensajeError + "La prima cobrada del Gobierno Federal debe ser positiva " + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 							}
 						}
@@ -1225,12 +1225,12 @@ namespace Formato
 									if (_totalEmitido < 0)
 									{
 										_mensajeError = _mensajeError + "El monto total emitido debe ser positivo" + Environment.NewLine;
-										_verdaderoFalso = false;
+										_cumpleReglas = false;
 									}
 									else if (_totalEmitido == 0)
 									{
 										_mensajeError = _mensajeError + "El monto total emitido no debe ser 0" + Environment.NewLine;
-										_verdaderoFalso = false;
+										_cumpleReglas = false;
 									}
 								}
 								else
@@ -1240,12 +1240,12 @@ namespace Formato
 										if (_totalEmitido < 0)
 										{
 											_mensajeError = _mensajeError + "El monto total emitido debe ser positivo" + Environment.NewLine;
-											_verdaderoFalso = false;
+											_cumpleReglas = false;
 										}
 										else if (_totalEmitido == 0)
 										{
 											_mensajeError = _mensajeError + "El monto total emitido no debe ser 0" + Environment.NewLine;
-											_verdaderoFalso = false;
+											_cumpleReglas = false;
 										}
 									}
 								}
@@ -1256,7 +1256,7 @@ namespace Formato
 							if (_totalEmitido > 0)
 							{
 								_mensajeError = _mensajeError + "El Monto Total Emitido debe ser Cero" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
 
@@ -1265,12 +1265,12 @@ namespace Formato
 							if (_totalCobrado < 0)
 							{
 								_mensajeError = _mensajeError + "El monto total cobrado debe ser positivo " + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							else if (_totalCobrado == 0)
 							{
 								_mensajeError = _mensajeError + "El monto total cobrado no debe ser 0 " + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
 						else
@@ -1280,12 +1280,12 @@ namespace Formato
 								if (_totalCobrado < 0)
 								{
 									_mensajeError = _mensajeError + "El monto total cobrado debe ser positivo" + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 								else if (_totalCobrado == 0)
 								{
 									_mensajeError = _mensajeError + "El monto total cobrado no debe ser 0 " + Environment.NewLine;
-									_verdaderoFalso = false;
+									_cumpleReglas = false;
 								}
 							}
 						}
@@ -1295,22 +1295,22 @@ namespace Formato
 							if (_cabezasAseg != 0 || _unidadesAseg != 0)
 							{
 								_mensajeError = _mensajeError + "Las Unidades o Cabezas deben ser Cero" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							if (_primaEmiAsegurado != 0)
 							{
 								_mensajeError = _mensajeError + "La Prima emitida del Asegurado debe ser 0 " + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							if (_primaEmiGobFed != 0)
 							{
 								_mensajeError = _mensajeError + "La Prima emitida del Gobierno debe ser 0" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 							if (_totalEmitido != 0)
 							{
 								_mensajeError = _mensajeError + "La Prima emitida del Gobierno debe ser 0" + Environment.NewLine;
-								_verdaderoFalso = false;
+								_cumpleReglas = false;
 							}
 						}
                     }
@@ -1325,7 +1325,7 @@ namespace Formato
                             if (_cabezasAseg == 0 && _unidadesAseg == 0)
                             {
                                 _mensajeError = _mensajeError + "Debe haber un numero de cabezas o unidades aseguradas" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                     }
@@ -1335,7 +1335,7 @@ namespace Formato
                         if ((_cabezasAseg != 0 || _unidadesAseg != 0) && _tipoSeguro != 22)
                         {
                             _mensajeError = _mensajeError + "No debe haber un numero de cabezas o unidades aseguradas" + Environment.NewLine;
-                            _verdaderoFalso = false;
+                            _cumpleReglas = false;
                         }
                     }
 
@@ -1347,7 +1347,7 @@ namespace Formato
                             if (_sumaAsegurada == 0)
                             {
                                 _mensajeError = _mensajeError + "Debe haber una suma asegurada" + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                     }
@@ -1357,7 +1357,7 @@ namespace Formato
                         if (!(_sumaAsegurada == 0))
                         {
                             _mensajeError = _mensajeError + "No debe haber una suma asegurada" + Environment.NewLine;
-                            _verdaderoFalso = false;
+                            _cumpleReglas = false;
                         }
                     }
                     
@@ -1368,7 +1368,7 @@ namespace Formato
                             if (!(_sumaAsegurada == 0))
                             {
                                 _mensajeError = _mensajeError + "Un pago fraccionado solo es valido para una poliza inicial o de rehabilitación " + Environment.NewLine;
-                                _verdaderoFalso = false;
+                                _cumpleReglas = false;
                             }
                         }
                     }
@@ -1377,18 +1377,18 @@ namespace Formato
                 else
                 {
                     _mensajeError = _mensajeError + "No se pudieron aplicar las reglas de validación por que no existe el tipo de endoso" + Environment.NewLine;
-                    _verdaderoFalso = false;
+                    _cumpleReglas = false;
                 }
 
-                if (!_verdaderoFalso)
+                if (!_cumpleReglas)
                 {
                     Formato.General.ControlExcepciones.Mensaje("Faltan datos",
                         "Para agregar el registro primero debe ingresar los siguientes datos: " + Environment.NewLine + Environment.NewLine + _mensajeError
                     );
-                    _verdaderoFalso = false;
+                    _cumpleReglas = false;
                 }
                 #endregion
-                return _verdaderoFalso;
+                return _cumpleReglas;
             }
             catch (Exception _ex)
             {
