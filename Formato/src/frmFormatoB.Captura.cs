@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Formato.Modelo;
 using Formato.Modelo.Clases;
 using Formato.General;
 
