@@ -1,12 +1,12 @@
+using Formato.General;
+using Formato.Modelo.Clases;
+using Microsoft.Win32;
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+
 namespace Formato
 {
-    using Formato.General;
-    using Formato.Modelo.Clases;
-    using Microsoft.Win32;
-    using System;
-    using System.Globalization;
-    using System.Windows.Forms;
-
     public partial class frmFormatoB : Form
     {
         private void CargarComboBoxs()
